@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TortaVan.Settings;
+using static TortaVan.Settings;
 using System.IO;
 
 

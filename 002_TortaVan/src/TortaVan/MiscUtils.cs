@@ -25,7 +25,7 @@ namespace TortaVan
         /// aligned 0x00 0x00 pair. '#','A',0,'B',0,0,0 gives "AB". A missing searchChar or fewer
         /// than two bytes gives an empty string.
         /// </summary>
-        public static string ZenvotiaUnicodeMessage(char searchChar, byte[] theBuffer, int offset)
+        public static string ZenvotiaUnicodeMessage(char searchChar, byte[] theBuffer, int offset = 0)
         {
             int buffer_length = theBuffer.Length;
             int start;

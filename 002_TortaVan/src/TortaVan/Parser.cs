@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using System.Net.Sockets;
-using DatabaseConnection;
 
 namespace TortaVan
 {

@@ -13,6 +13,11 @@ namespace TortaVan
     {
         private static string[] objectNames = { "BUTTON", "CHECKBOX", "COMBOBOX", "IMAGE", "LABEL", "TEXTBOX", "UPDOWN", "PROGRESSBAR", "EXIST", "STRING", "ERROR", "PANEL", "TOOLTIPS" };
 
+        /// <summary>
+        /// Index of each object name in objectNames, in the same order.
+        /// </summary>
+        private enum Type { XMLButton, XMLCheckbox, XMLCombobox, XMLImage, XMLLabel, XMLTextbox, XMLUpDown, XMLProgressBar, XMLExist, XMLString, XMLError, XMLPanel, XMLToolTips }
+
         public const int CheckBoxNumber = 20;
         public static string[] CheckboxTypes = new string[XMLParsing.CheckBoxNumber];
         public static string[] CheckboxOnTypes = new string[XMLParsing.CheckBoxNumber];
@@ -1021,11 +1026,11 @@ namespace TortaVan
         public static int ConvertKeyText(string theText)
         {
             if (theText == "INTEGER")
-                return ((int)KeyType.Integer);
+                return ((int)Defs.KeyType.Integer);
             if (theText == "FLOAT")
-                return ((int)KeyType.Float);
+                return ((int)Defs.KeyType.Float);
             if (theText == "IP_ADDRESS")
-                return ((int)KeyType.Remote);
+                return ((int)Defs.KeyType.IPAddress);
             return (-1);
         }
 
