@@ -1,6 +1,5 @@
 namespace TortaVan
 {
-    using ZenvotiaPeripheral;
     using System.ComponentModel;
     using System.Windows.Forms;
 

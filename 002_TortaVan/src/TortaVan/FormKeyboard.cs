@@ -6,11 +6,7 @@ namespace TortaVan
     using System.Drawing;
     using System.Windows.Forms;
     using System.Media;
-    using ZenvotiaComms;
     using System.Threading;
-    using ZenvotiaPeripheral;
-    using ZenvotiaQiCWraper;
-    using PeripheralNetworkingProtocol;
 
     /// <summary>
     /// Modal pop-up entry box. keyboardType (from allowDecimals) picks the key filter: 0 whole

@@ -8,18 +8,8 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using RKLibrary.IOFunctions;
-using ZenvotiaLibraries;
-using ZenvotiaFileControl;
-using ZenvotiaCommsLibrary;
-using ZenvotiaAttributesLibrary;
 using EvraVex.PressedButton;
 using EvraVex.ImageButton;
-using EvraVex.TabletKeyboard;
-using EvraVex.MessageWindow;
-using EvraVex.EditList;
-using EvraVex.TouchPanel;
-using EvraVex.DateEntry;
 
 namespace TortaVan
 {

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
-using Korthosoft;
 
 namespace TortaVan
 {
