@@ -17,6 +17,11 @@ namespace CustomComboBoxPreview.Custom_Controls
             {
                 components.Dispose();
             }
+            // The host and its list are no children of this control, so they are disposed here.
+            if (disposing && (toolStripControlHost != null))
+            {
+                toolStripControlHost.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -498,19 +498,24 @@ namespace CustomComboBoxPreview.Custom_Controls
                 customComboBoxDropDown = await t;
                 btnSelect.Text = oldText;
             }
-            // A new host and ToolStripDropDown are made on each click, even when the list control
-            // itself is reused.
-            toolStripControlHost = new ToolStripControlHost(customComboBoxDropDown);
-            if (toolStripControlHost != null)
+            // Each opening gets a new ToolStripDropDown, disposed once it closes (left undisposed,
+            // they piled up and their finalizers crashed Mono at exit). A newly built list gets a
+            // new host; in font-family mode the reused list keeps its host.
+            if (toolStripControlHost == null || toolStripControlHost.Control != customComboBoxDropDown)
             {
+                toolStripControlHost = new ToolStripControlHost(customComboBoxDropDown);
                 // Margins and padding are zeroed on both the host and the drop-down so the list
                 // lines up with the control's left edge and width.
                 toolStripControlHost.Margin = Padding.Empty;
                 toolStripControlHost.Padding = Padding.Empty;
-                toolStripDropDown = new ToolStripDropDown();
-                toolStripDropDown.Margin = Padding.Empty;
-                toolStripDropDown.Padding = Padding.Empty;
-                toolStripDropDown.Items.Add(toolStripControlHost);
+            }
+            toolStripDropDown = new ToolStripDropDown();
+            toolStripDropDown.Margin = Padding.Empty;
+            toolStripDropDown.Padding = Padding.Empty;
+            toolStripDropDown.Items.Add(toolStripControlHost);
+            toolStripDropDown.Closed += new ToolStripDropDownClosedEventHandler(toolStripDropDown_Closed);
+            if (toolStripControlHost != null)
+            {
                 // CustomComboBoxDropDown_ItemSelected ignores selections unless this flag is set.
                 _DroppedDown = true;
                 // Room above and below the control inside its parent. Example: a parent 600 high
@@ -581,6 +586,28 @@ namespace CustomComboBoxPreview.Custom_Controls
             // the next click reuse the existing list.
             _DroppedDownTimes++;
             #endregion
+        }
+        #endregion
+
+        #region " toolStripDropDown"
+
+        /// <summary>
+        /// Event handler for the toolStripDropDown Closed event: the closed drop-down is disposed
+        /// once its events have finished, with its host and list unless the list is kept for reuse.
+        /// </summary>
+        /// <param name="sender">Standard .NET Event Procedure Arguments</param>
+        /// <param name="e">Standard .NET Event Procedure Arguments</param>
+        private void toolStripDropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        {
+            ToolStripDropDown closedDropDown = (ToolStripDropDown)sender;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (DisplayFontFamilies == true)
+                {
+                    closedDropDown.Items.Remove(toolStripControlHost);
+                }
+                closedDropDown.Dispose();
+            });
         }
         #endregion
 

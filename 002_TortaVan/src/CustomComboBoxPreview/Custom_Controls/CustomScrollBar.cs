@@ -22,7 +22,7 @@ namespace CustomComboBoxPreview.Custom_Controls
 
         public CustomScrollBar()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.Gainsboro;
             ForeColor = Color.FromArgb(0, 100, 255);
         }

@@ -20,7 +20,7 @@ namespace EvraVex.PictureToolbar
 
         public PictureToolBar()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.FromArgb(0, 100, 255);
             ForeColor = Color.White;
             Font = new Font("Arial", 12F, FontStyle.Regular);
