@@ -292,6 +292,9 @@ namespace EvraVex.TimePicker
             pnlMinute.Bounds = new Rectangle(pnlHour.Right + _SpaceBetweenTime, _SpaceBetweenTime, pnlHour.Width, height);
             pnlAmPm.Bounds = new Rectangle(pnlMinute.Right + _SpaceBetweenTime, _SpaceBetweenTime, free * 20 / 100, height);
             pnlAmPm.Visible = !_Show24HourTime;
+            // A resized UIPicker rolls back to its first item, so the columns are rolled back to
+            // the selected time.
+            SetTime();
         }
 
         /// <summary>
