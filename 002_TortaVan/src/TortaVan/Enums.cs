@@ -69,8 +69,57 @@ namespace TortaVan
         VT_K_DD,
         DistanceType,
         Tension,
-        LinearDistance
+        LinearDistance,
+        Reset,
+        Store,
+        BlockType,
+        CompleteBlock,
+        End,
+        KPEAccum,
+        OperationalMode = OperatingMode,
+        K_IP = KIP,
+        K_II = KII,
+        K_ID = KID,
+        K_SP = KSP,
+        K_SI = KSI,
+        K_SD = KSD,
+        K_DP = VT_K_DP,
+        K_DI = VT_K_DI,
+        K_DD = VT_K_DD,
+        SynchOutStart = SYNC_OUT_SOB,
+        SynchOutEnd = SYNC_OUT_EOB,
+        SynchOutGreaterSpeed = SYNC_OUT_SGT,
+        SynchOutLessSpeed = SYNC_OUT_SLT,
+        SynchOutGreaterDistance = SYNC_OUT_DGT,
+        SynchOutLessDistance = SYNC_OUT_DLT,
+        SynchInStart = SYNC_IN_SOB,
+        SynchInEnd = SYNC_IN_EOB
     }
+    /// <summary>
+    /// Scope column ids 0-23 in the order of the column check list, so a value is also its bit in
+    /// SET_SCOPE_COLUMNS. The STATUS_ members are the synch types a block stores and sends, equal
+    /// to the matching ProfileCommand words.
+    /// </summary>
+    public enum SCOPE_DATA
+    {
+        TARGET_SPEED, ACTUAL_SPEED, START_SPEED, END_SPEED, ACCELERATION, TARGET_DISTANCE,
+        ACTUAL_DISTANCE, DURATION, TORQUE, CURRENT_SENSE_ANALOGUE, VOLTAGE, LINEAR_DISTANCE,
+        LINEAR_DISTANCE_PART, ADDITIONAL_SENSOR_DATA, ACTUAL_DISTANCE_PART, ADDITIONAL_SENSOR_DATA2,
+        LINEAR_SPEED, LINEAR_ACCELERATION, LINEAR_DISTANCE_COMBINED, BLANKER, FOIL_ANGLE_SPEED,
+        FOIL_ANGLE_ACCEL, FOIL_ANGLE_DIST, FOIL_DIAMETER,
+        STATUS_START_BIT = (int)ProfileCommand.SynchOutStart,
+        STATUS_END_BIT = (int)ProfileCommand.SynchOutEnd,
+        STATUS_SYNCH_OUTSPEED = (int)ProfileCommand.SynchOutGreaterSpeed,
+        STATUS_SYNCH_OUTSTOP = (int)ProfileCommand.SynchOutLessSpeed,
+        STATUS_SYNCH_OUTDISTASSIGNED = (int)ProfileCommand.SynchOutGreaterDistance,
+        STATUS_SYNCH_OUTDISTNOTASSIGNED = (int)ProfileCommand.SynchOutLessDistance,
+        STATUS_SYNCH_INSTART = (int)ProfileCommand.SynchInStart,
+        STATUS_SYNCH_INEND = (int)ProfileCommand.SynchInEnd
+    }
+    /// <summary>
+    /// Operation modes 1-9 as stored in Block.OperationalMode.
+    /// </summary>
+    public enum OpMode { Mode1 = 1, Mode2, Mode3, Mode4, Mode5, Mode6, Mode7, Mode8, Mode9 }
     /// <summary>
     /// Numbering starts at 1, so the default 0 is no named slot.
     /// </summary>

@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using System.Net.Sockets;
 using System.Drawing.Printing;
 using System.Drawing;
-using GeneralHelpers;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace TortaVan

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
-using Korthosoft;
 
 namespace TortaVan
 {
@@ -263,7 +262,7 @@ namespace TortaVan
             {
                 this.radioButtonHead.Checked = true;
             }
-            if (block.Direction == MotorDirection.Forward)
+            if (block.Direction == Direction.Forward)
             {
                 this.radioButtonForward.Checked = true;
             }

@@ -259,7 +259,8 @@ namespace TortaVan
     }
 
     /// <summary>
-    /// Maps a column id from the capture header to a display name; the ids run 4096 to 4155.
+    /// Maps a column id from the capture header to a display name: the ids 4096 to 4155, the
+    /// SCOPE_DATA columns 0 to 23 and KPEAccum.
     /// </summary>
     public string GetColumnName(int ColumnNumber)
     {
@@ -334,6 +335,32 @@ namespace TortaVan
         case 4153: return "VT_K_DP";
         case 4154: return "VT_K_DI";
         case 4155: return "VT_K_DD";
+
+        case (int)SCOPE_DATA.TARGET_SPEED: return "Target Speed";
+        case (int)SCOPE_DATA.ACTUAL_SPEED: return "Actual Speed";
+        case (int)SCOPE_DATA.START_SPEED: return "Start Speed";
+        case (int)SCOPE_DATA.END_SPEED: return "End Speed";
+        case (int)SCOPE_DATA.ACCELERATION: return "Acceleration";
+        case (int)SCOPE_DATA.TARGET_DISTANCE: return "Target Distance";
+        case (int)SCOPE_DATA.ACTUAL_DISTANCE: return "Actual Distance";
+        case (int)SCOPE_DATA.DURATION: return "Duration";
+        case (int)SCOPE_DATA.TORQUE: return "Torque";
+        case (int)SCOPE_DATA.CURRENT_SENSE_ANALOGUE: return "Current Sense Analogue";
+        case (int)SCOPE_DATA.VOLTAGE: return "Voltage";
+        case (int)SCOPE_DATA.LINEAR_DISTANCE: return "Linear Distance";
+        case (int)SCOPE_DATA.LINEAR_DISTANCE_PART: return "Linear Distance Part";
+        case (int)SCOPE_DATA.ADDITIONAL_SENSOR_DATA: return "Additional Sensor Data";
+        case (int)SCOPE_DATA.ACTUAL_DISTANCE_PART: return "Actual Distance Part";
+        case (int)SCOPE_DATA.ADDITIONAL_SENSOR_DATA2: return "Additional Sensor Data 2";
+        case (int)SCOPE_DATA.LINEAR_SPEED: return "Linear Speed";
+        case (int)SCOPE_DATA.LINEAR_ACCELERATION: return "Linear Acceleration";
+        case (int)SCOPE_DATA.LINEAR_DISTANCE_COMBINED: return "Linear Distance Combined";
+        case (int)SCOPE_DATA.BLANKER: return "Blanker";
+        case (int)SCOPE_DATA.FOIL_ANGLE_SPEED: return "Foil Angle Speed";
+        case (int)SCOPE_DATA.FOIL_ANGLE_ACCEL: return "Foil Angle Accel";
+        case (int)SCOPE_DATA.FOIL_ANGLE_DIST: return "Foil Angle Dist";
+        case (int)SCOPE_DATA.FOIL_DIAMETER: return "Foil Diameter";
+        case (int)ProfileCommand.KPEAccum: return "KPE Accum";
  
         default: return "Unknown Column";
 
@@ -449,7 +476,7 @@ namespace TortaVan
       try
       {
         SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-        saveFileDialog1.FileName = "ScopeData" + DateTime.Now.ToString("HHmmss") + ".txt";
+        saveFileDialog1.FileName = "ScopeData" + System.DateTime.Now.ToString("HHmmss") + ".txt";
         saveFileDialog1.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
 
         if (saveFileDialog1.ShowDialog() == DialogResult.OK)

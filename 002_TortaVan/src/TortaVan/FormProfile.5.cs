@@ -79,7 +79,7 @@ namespace TortaVan
             {
                 // The time stamp in the name stops one save from overwriting another taken in a
                 // different second.
-                string sFileName = appPath + "ZenvotiaMotor " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
+                string sFileName = appPath + "ZenvotiaMotor " + System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
                 chartScope.SaveImage(sFileName, System.Drawing.Imaging.ImageFormat.Png);
                 AddDebugMessage("Saved to " + sFileName);
             }
@@ -379,7 +379,7 @@ namespace TortaVan
         {
             try
             {
-                string sFileName = appPath + "ZenvotiaFoilSensor " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
+                string sFileName = appPath + "ZenvotiaFoilSensor " + System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
                 chartFoilSensor.SaveImage(sFileName, System.Drawing.Imaging.ImageFormat.Png);
                 AddDebugMessage("Saved to " + sFileName);
             }
@@ -584,10 +584,10 @@ namespace TortaVan
         {
             try
             {
-                string sFileName = appPath + "ZenvotiaFoilRadius_1 " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
+                string sFileName = appPath + "ZenvotiaFoilRadius_1 " + System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
                 // The two time stamps are taken separately, so they can differ by a second if the
                 // clock ticks over between them.
-                string sFileName2 = appPath + "ZenvotiaFoilRadius_2 " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
+                string sFileName2 = appPath + "ZenvotiaFoilRadius_2 " + System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".png";
                 chartFoilRadius1.SaveImage(sFileName, System.Drawing.Imaging.ImageFormat.Png);
                 chartFoilRadius2.SaveImage(sFileName2, System.Drawing.Imaging.ImageFormat.Png);
                 AddDebugMessage("Saved to " + sFileName);
@@ -717,7 +717,7 @@ namespace TortaVan
         private void buttonSavePICTable_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.FileName = "ContTable_" + DateTime.Now.ToString("ddMMyyyy")+"_.csv";
+            saveFileDialog1.FileName = "ContTable_" + System.DateTime.Now.ToString("ddMMyyyy")+"_.csv";
             saveFileDialog1.Filter = "Comma separated values (*.csv)|*.csv|All files (*.*)|*.*";
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -919,7 +919,7 @@ namespace TortaVan
 
             // The file name carries the table number and the date, for example
             // "TensionTable_3_05062024_.csv".
-            saveFileDialog1.FileName = "TensionTable_" + sTablenum +  DateTime.Now.ToString("_ddMMyyyy")+"_.csv";
+            saveFileDialog1.FileName = "TensionTable_" + sTablenum +  System.DateTime.Now.ToString("_ddMMyyyy")+"_.csv";
             saveFileDialog1.Filter = "Comma separated values (*.csv)|*.csv|All files (*.*)|*.*";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK) {
                 ExportFile(saveFileDialog1.FileName, DataGrid);

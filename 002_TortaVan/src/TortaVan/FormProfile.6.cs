@@ -20,7 +20,7 @@ namespace TortaVan
                 string motorIndex = string.Empty;
 
                 // The grid and motor index come from the tension table currently selected.
-                DataGridView dataGrid = returnTensionDataGrid(out motorIndex);
+                DataGridView dataGrid = returnTensionDataGrid(ref motorIndex);
 
                 if (dataGrid.Rows.Count < 10)
                 {
@@ -68,7 +68,7 @@ namespace TortaVan
         {
             string tempMotorIndex = string.Empty;
 
-            DataGridView dataGrid = returnTensionDataGrid(out tempMotorIndex);
+            DataGridView dataGrid = returnTensionDataGrid(ref tempMotorIndex);
 
             Clipboard.SetText(ClipBoardCSV(dataGrid));
         }
@@ -80,7 +80,7 @@ namespace TortaVan
 
             bool discardMotoerIndex = true;
 
-            DataGridView dataGrid = returnTensionDataGrid(out tensionMotorIndex);
+            DataGridView dataGrid = returnTensionDataGrid(ref tensionMotorIndex);
 
             try
             {

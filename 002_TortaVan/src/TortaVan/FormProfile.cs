@@ -42,7 +42,7 @@ namespace TortaVan
 		/// Each form creates its own MotorSettings, and nothing in these fields shares it with
 		/// another form.
 		/// </summary>
-		private MotorSettings motorSettings = new MotorSettings();
+		private MotorSettings motorSettings;
 		/// <summary>
 		/// FoilsensorData, OldFoilsensorData and FoilData have no initializer, so they stay null
 		/// until first assigned. Code that reads them before they are filled has to allow for null.
