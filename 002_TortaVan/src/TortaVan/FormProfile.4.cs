@@ -682,7 +682,7 @@ namespace TortaVan
       {
         motorSettings.SaveSettings(FormMain.SettingPath, "MotorSettings.txt");
 
-        AddDebugMessage("Settings saved to " + appPath + "MotorSettings.txt");
+        AddDebugMessage("Settings saved to " + FormMain.SettingPath + "MotorSettings.txt");
       }
       catch (Exception ex)
       {

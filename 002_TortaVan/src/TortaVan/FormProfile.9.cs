@@ -809,6 +809,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn12
             // 
             dataGridViewTextBoxColumn12.HeaderText = "Table 12";
+            dataGridViewTextBoxColumn12.Width = 70;
             dataGridViewTextBoxColumn12.Name = "dataGridViewTextBoxColumn12";
             // 
             // dataGridViewTensionTable11
@@ -825,6 +826,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn11
             // 
             dataGridViewTextBoxColumn11.HeaderText = "Table 11";
+            dataGridViewTextBoxColumn11.Width = 70;
             dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
             // 
             // dataGridViewTensionTable10
@@ -841,6 +843,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn10
             // 
             dataGridViewTextBoxColumn10.HeaderText = "Table 10";
+            dataGridViewTextBoxColumn10.Width = 70;
             dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
             // 
             // dataGridViewTensionTable9
@@ -857,6 +860,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn9
             // 
             dataGridViewTextBoxColumn9.HeaderText = "Table 9";
+            dataGridViewTextBoxColumn9.Width = 70;
             dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             // 
             // dataGridViewTensionTable8
@@ -873,6 +877,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn7
             // 
             dataGridViewTextBoxColumn7.HeaderText = "Table 8";
+            dataGridViewTextBoxColumn7.Width = 70;
             dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
             // 
             // dataGridViewTensionTable7
@@ -889,6 +894,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn6
             // 
             dataGridViewTextBoxColumn6.HeaderText = "Table 7";
+            dataGridViewTextBoxColumn6.Width = 70;
             dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
             // 
             // dataGridViewTensionTable6
@@ -905,6 +911,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn4
             // 
             dataGridViewTextBoxColumn4.HeaderText = "Table 6";
+            dataGridViewTextBoxColumn4.Width = 70;
             dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
             // 
             // dataGridViewTensionTable5
@@ -921,6 +928,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn5
             // 
             dataGridViewTextBoxColumn5.HeaderText = "Table 5";
+            dataGridViewTextBoxColumn5.Width = 70;
             dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
             // 
             // dataGridViewTensionTable4
@@ -937,6 +945,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn2
             // 
             dataGridViewTextBoxColumn2.HeaderText = "Table 4";
+            dataGridViewTextBoxColumn2.Width = 70;
             dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             // 
             // dataGridViewTensionTable3
@@ -953,6 +962,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn8
             // 
             dataGridViewTextBoxColumn8.HeaderText = "Table 3";
+            dataGridViewTextBoxColumn8.Width = 70;
             dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
             // 
             // dataGridViewTensionTable2
@@ -969,6 +979,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn3
             // 
             dataGridViewTextBoxColumn3.HeaderText = "Table 2";
+            dataGridViewTextBoxColumn3.Width = 70;
             dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             // 
             // dataGridViewTensionTable1
@@ -985,6 +996,7 @@ namespace TortaVan
             // dataGridViewTextBoxColumn1
             // 
             dataGridViewTextBoxColumn1.HeaderText = "Table 1";
+            dataGridViewTextBoxColumn1.Width = 70;
             dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             // 
             // buttonDefaultTensionTables
