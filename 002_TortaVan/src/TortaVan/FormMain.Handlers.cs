@@ -589,12 +589,6 @@ namespace TortaVan
         {
         }
 
-        // Issue 11: FormProfile
-
-        private void buttonShowMotorProfile_Click(object sender, EventArgs e)
-        {
-        }
-
         // Issue 12: FormDiagnostics
 
         private void buttonShowDiagnostics_Click(object sender, EventArgs e)
