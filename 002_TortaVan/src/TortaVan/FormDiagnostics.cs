@@ -1050,6 +1050,27 @@ namespace TortaVan
             dataGridViewFull.Rows[n].Cells[CellCommand].Value = theDisplay;
         }
 
+        /// <summary>
+        /// Button has been clicked, send the ASCII part followed by the Unicode part to the printer
+        /// </summary>
+        private void buttonDiagUnicodeMessage_Click(object sender, EventArgs e)
+        {
+            FormMain.Form.Comms.WriteUnicodeMessage(textBoxASCIIPart.Text, textBoxUnicodePart.Text);
+        }
+
+        /// <summary>
+        /// List every layout file line holding the search text
+        /// </summary>
+        private void buttonSearchXML_Click(object sender, EventArgs e)
+        {
+            XMLParsing.SearchXML(textBoxXMLSearch.Text, listBoxXMLIssues);
+        }
+
+        private void butttonClearXMLList_Click(object sender, EventArgs e)
+        {
+            listBoxXMLIssues.Items.Clear();
+        }
+
         private void buttonClearFull_Click(object sender, EventArgs e)
         {
             dataGridViewFull.Rows.Clear();
@@ -1094,6 +1115,45 @@ namespace TortaVan
                 ExportFile(sfd.FileName, theGrid);
             }
             return;
+        }
+
+        /// <summary>
+        /// Reads a file written by ExportFile back into the grid: the first line holds the column
+        /// headers and is skipped, each later line is one row of tab-separated cells. A line with
+        /// fewer fields leaves the last cells empty, and fields beyond the grid's columns, such as
+        /// the empty one after ExportFile's trailing tab, are dropped.
+        /// </summary>
+        /// <param name="loadFilename">The file to read</param>
+        /// <param name="theGrid">The grid to fill</param>
+        /// <param name="append">False clears the grid first, true adds the rows after those shown</param>
+        private void ImportFile(string loadFilename, DataGridView theGrid, bool append)
+        {
+            if (!append)
+            {
+                theGrid.Rows.Clear();
+            }
+
+            using (StreamReader s = new StreamReader(loadFilename))
+            {
+                // The header line names the columns, which the grid already has
+                string line = s.ReadLine();
+
+                while ((line = s.ReadLine()) != null)
+                {
+                    if (line.Length == 0)
+                    {
+                        continue;
+                    }
+
+                    string[] fields = line.Split('\t');
+                    int n = theGrid.Rows.Add();
+
+                    for (int loop = 0; loop < theGrid.Columns.Count && loop < fields.Length; loop++)
+                    {
+                        theGrid.Rows[n].Cells[loop].Value = fields[loop];
+                    }
+                }
+            }
         }
 
         // Separator character processing
