@@ -588,11 +588,5 @@ namespace TortaVan
         private void timerAutomate_Tick(object sender, EventArgs e)
         {
         }
-
-        // Issue 12: FormDiagnostics
-
-        private void buttonShowDiagnostics_Click(object sender, EventArgs e)
-        {
-        }
     }
 }
