@@ -262,7 +262,7 @@ namespace TortaVan
             {
                 this.radioButtonHead.Checked = true;
             }
-            if (block.Direction == MotorDirection.Forward)
+            if (block.Direction == Direction.Forward)
             {
                 this.radioButtonForward.Checked = true;
             }
