@@ -787,8 +787,8 @@ namespace TortaVan
                 }
 
                 // Buttons below the removed one move up by its height so the list stays without
-                // gaps. The cast assumes every control in the panel is a ZenvotiaButton.
-                foreach (ZenvotiaButton theControl in theMain.touchPanelNetwork.Controls)
+                // gaps; the "+" button at the panel's foot stays.
+                foreach (ZenvotiaButton theControl in theMain.touchPanelNetwork.Controls.OfType<ZenvotiaButton>())
                 {
                     if (theControl.Top > theMain.rightClickedPrinter.Top)
                     {

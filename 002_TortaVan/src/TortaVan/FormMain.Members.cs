@@ -141,6 +141,7 @@ namespace TortaVan
             MethodInvoker showDisconnected = () =>
             {
                 labelCurrentPrinter.Text = string.Empty;
+                tabControlCentrePages.Enabled = false;
                 if (selectedFavouritePrinter != null)
                 {
                     selectedFavouritePrinter.BackColor = Defs.ButtonNetworkFound;

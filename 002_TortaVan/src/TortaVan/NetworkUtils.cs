@@ -71,8 +71,17 @@ namespace TortaVan
                         continue;
                     }
 
-                    // The best IP is the IP got from DHCP server
-                    if (address.PrefixOrigin != PrefixOrigin.Dhcp)
+                    // The best IP is the IP got from DHCP server; Mono does not implement
+                    // PrefixOrigin, so there no address counts as from DHCP.
+                    bool fromDhcp = false;
+                    try
+                    {
+                        fromDhcp = address.PrefixOrigin == PrefixOrigin.Dhcp;
+                    }
+                    catch (NotImplementedException)
+                    {
+                    }
+                    if (!fromDhcp)
                     {
                         // A DNS-eligible address replaces an earlier non-eligible pick, but never
                         // an earlier eligible one.
