@@ -628,6 +628,9 @@ namespace TortaVan
                                 // field throws. The catch then reports it and returns false.
                                 if ((sRowData[0] != "") || (sRowData[1] != ""))
                                 {
+                                    // Fields past the last column are dropped, as the export ends
+                                    // every line with a comma.
+                                    Array.Resize(ref sRowData, Math.Min(sRowData.Length, theGridToPopulate.Columns.Count));
                                     //Copy remaining row data into index and PIC value
                                     theGridToPopulate.Rows.Add(sRowData);
                                 }
