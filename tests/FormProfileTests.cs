@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Stubs;
@@ -32,6 +33,26 @@ namespace Tests
         private readonly FormMain main;
         private FormProfile form;
         private string lastProfile;
+
+        /// <summary>
+        /// FormProfile keeps its files beside the entry assembly, which the test host lacks: an
+        /// empty program run once in the test folder stands in for TortaVan.exe.
+        /// </summary>
+        static FormProfileTests()
+        {
+            if (Assembly.GetEntryAssembly() == null)
+            {
+                string folder = AppDomain.CurrentDomain.BaseDirectory;
+                AssemblyBuilder program = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("ProfileEntry"), AssemblyBuilderAccess.Save, folder);
+                TypeBuilder type = program.DefineDynamicModule("ProfileEntry", "ProfileEntry.exe").DefineType("Program");
+                MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
+                main.GetILGenerator().Emit(OpCodes.Ret);
+                type.CreateType();
+                program.SetEntryPoint(main);
+                program.Save("ProfileEntry.exe");
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, "ProfileEntry.exe"));
+            }
+        }
 
         public FormProfileTests()
         {
@@ -261,7 +282,7 @@ namespace Tests
             Click("buttonReadFoilDistance");
             Assert.Contains("SET_FOIL_SENSOR_ADJUSTMENT 0.1", printer.Received);
             Assert.Contains("STORE_FOIL_SENSOR_ADJUSTMENT", printer.Received);
-            Assert.Equal("60.3 mm", Get<Label>("labelFoilRadius").Text);
+            Assert.Equal("60.3 mm", Get<System.Windows.Forms.Label>("labelFoilRadius").Text);
 
             Click("buttonReadFoilRadius");
             Assert.Equal(5, Get<ListBox>("listBoxRadiusValues2").Items.Count);
