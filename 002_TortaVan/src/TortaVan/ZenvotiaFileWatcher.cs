@@ -71,7 +71,8 @@ namespace TortaVan
             watcher.EnableRaisingEvents = false;
             try
             {
-                watcher.Path = thePath;
+                // The settings write folders with '\'; the watcher needs the system's separator.
+                watcher.Path = thePath.Replace('\\', Path.DirectorySeparatorChar);
             }
             catch(Exception excpt)
             {
