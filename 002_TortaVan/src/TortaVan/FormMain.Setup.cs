@@ -51,6 +51,10 @@ namespace TortaVan
             ShowDeveloperButtons();
             ShowScanAndPrintPrinters();
 
+            // Mono stacks the header's labels over its buttons; raising each button in turn puts
+            // them back in front, in the designer's order.
+            buttonLock.BringToFront();
+            buttonShowSettings.BringToFront();
             comboBoxSecurityLevels.SelectedIndex = 0;
             // Without an administrator there is no security; with one the program starts locked.
             iSecurityLevel = TheSettings.SecurityAdministrator == string.Empty ? 5 : 0;
@@ -900,7 +904,7 @@ namespace TortaVan
         }
 
         /// <summary>
-        /// Enables what iSecurityLevel may use: 1 selecting labels, 2 creating and editing them, 3
+        /// Enables what iSecurityLevel may use: 1 selecting and scanning labels, 2 creating and editing them, 3
         /// the settings, 4 the service column, 5 the status column. Below 3 the set-up screen
         /// closes.
         /// </summary>
@@ -908,7 +912,7 @@ namespace TortaVan
         {
             int level = iSecurityLevel;
             SecurityActive = level < 5;
-            buttonSelectLabel.Enabled = level >= 1;
+            buttonSelectLabel.Enabled = buttonScanABarcode.Enabled = level >= 1;
             buttonCreateLabel.Enabled = buttonEditLabel.Enabled = level >= 2;
             buttonFileManagement.Enabled = buttonRemoteManagement.Enabled = level >= 2;
             touchPanelSettings.Enabled = buttonShowSettings.Enabled = level >= 3;
