@@ -23,6 +23,7 @@ namespace Tests
     public class FormMainLinkTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"));
+        private readonly string oldSettingPath = FormMain.SettingPath;
         private readonly PrinterStandIn printer;
         private readonly int port;
         private FormMain main;
@@ -60,6 +61,7 @@ namespace Tests
             answering.Dispose();
             main.Dispose();
             printer.Stop();
+            FormMain.SettingPath = oldSettingPath;
             Directory.Delete(root, true);
         }
 

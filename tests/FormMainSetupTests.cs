@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -31,6 +32,11 @@ namespace Tests
         private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly List<PrinterStandIn> printers = new List<PrinterStandIn>();
         private FormMain main;
+        /// <summary>
+        /// Drop and Print always dials port 14322, which another test run on this machine may hold
+        /// on 127.0.0.1; its printer listens on a loopback address of this process's own.
+        /// </summary>
+        private static readonly string dropIP = "127.1." + (Process.GetCurrentProcess().Id >> 8 & 255) + "." + (Process.GetCurrentProcess().Id & 255);
 
         public FormMainSetupTests()
         {
@@ -111,9 +117,9 @@ namespace Tests
 
         private void Check(string name, bool on) => Find<CheckBox>(name).Checked = on;
 
-        private PrinterStandIn Printer(int port)
+        private PrinterStandIn Printer(int port, string ip = "127.0.0.1")
         {
-            PrinterStandIn printer = new PrinterStandIn(Path.Combine(root, "printer" + port), port).Start();
+            PrinterStandIn printer = new PrinterStandIn(Path.Combine(root, "printer" + port), port) { Address = IPAddress.Parse(ip) }.Start();
             printers.Add(printer);
             return printer;
         }
@@ -127,9 +133,9 @@ namespace Tests
             return free;
         }
 
-        private Settings.RemotePrinter Favourite(string name, bool scanAndPrint = true)
+        private Settings.RemotePrinter Favourite(string name, bool scanAndPrint = true, string ip = "127.0.0.1")
         {
-            Settings.RemotePrinter favourite = new Settings.RemotePrinter(name, "127.0.0.1", "", true, scanAndPrint);
+            Settings.RemotePrinter favourite = new Settings.RemotePrinter(name, ip, "", true, scanAndPrint);
             main.TheSettings.RemotePrinters.Add(favourite);
             main.AddNetworkButton(favourite);
             return favourite;
@@ -187,8 +193,8 @@ namespace Tests
         [Fact]
         public void ADroppedFileSendsItsLabelAndFieldsToTheNamedPrinter()
         {
-            PrinterStandIn printer = Printer(14322);
-            Favourite("Line 1");
+            PrinterStandIn printer = Printer(14322, dropIP);
+            Favourite("Line 1", true, dropIP);
             string label = Label("plain.T53C", "LABEL_TITLE Plain\r\n");
             string drop = Path.Combine(root, "drop");
             Directory.CreateDirectory(drop);
@@ -215,8 +221,8 @@ namespace Tests
         [InlineData("Line 1;..\\..\\secret.T53C", "ERROR: Label outside labels directory : ..\\..\\secret.T53C")]
         public void ADropFileForNoKnownPrinterOrOutsideTheLabelsIsRefused(string values, string error)
         {
-            PrinterStandIn printer = Printer(14322);
-            Favourite("Line 1");
+            PrinterStandIn printer = Printer(14322, dropIP);
+            Favourite("Line 1", true, dropIP);
             string drop = Path.Combine(root, "drop");
             Directory.CreateDirectory(drop);
             Find<TextBox>("textBoxDropAndPrintDirectory").Text = drop;

@@ -14,119 +14,84 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// One FormMain for the whole run (FormMain.Form is static), started through its real
-    /// constructor on its own UI thread, with its settings folder in a temporary directory.
-    /// Test classes that need it join the "FormMain" collection.
+    /// FormMain started through its real constructor on the test's thread, with its settings
+    /// folder in a temporary directory. Mono's WinForms shares one X connection between threads,
+    /// so no form here runs a message loop on a thread of its own: a second thread pumping X
+    /// events takes the events another thread waits for, and that thread hangs.
     /// </summary>
-    public class FormMainFixture : IDisposable
-    {
-        public readonly string SettingDir = Path.Combine(Path.GetTempPath(), "FormMainTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        public FormMain Main;
-        private readonly Thread uiThread;
-
-        public FormMainFixture()
-        {
-            Directory.CreateDirectory(SettingDir);
-            File.WriteAllText(SettingDir + "Settings.txt", "LEVEL_00=" + new DatabaseConnection().Encrypt(string.Empty) + "\r\nLABEL_SIZE=7\r\nLABELS_DIRECTORY=" + SettingDir + "\r\n");
-            File.WriteAllText(SettingDir + "Network.txt", "NAME=Line 1\r\nIP=127.0.0.1\r\nVISIBLE=TRUE\r\nSCANANDPRINT=TRUE\r\nMAC=00:11:22:33:44:55\r\n");
-            FormMain.SettingPath = SettingDir;
-            // xunit runs a shadow copy; the data files stay beside the built program.
-            FormMain.AppPath = Path.GetDirectoryName(new Uri(typeof(FormMain).Assembly.CodeBase).LocalPath) + "\\";
-
-            ManualResetEventSlim made = new ManualResetEventSlim();
-            uiThread = new Thread(() =>
-            {
-                Main = new FormMain();
-                made.Set();
-                Application.Run(Main);
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.Start();
-            made.Wait();
-            for (int wait = 0; wait < 600 && Run(() => Main.starting); wait++)
-            {
-                Thread.Sleep(50);
-            }
-        }
-
-        public T Run<T>(Func<T> work)
-        {
-            while (!Main.IsHandleCreated)
-            {
-                Thread.Sleep(10);
-            }
-            return (T)Main.Invoke(work);
-        }
-
-        public void Run(Action work)
-        {
-            Run(() => { work(); return 0; });
-        }
-
-        public void Raise(string handler, EventArgs e)
-        {
-            typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { Main, e });
-        }
-
-        public void Dispose()
-        {
-            Run(() => Main.Close());
-            uiThread.Join(10000);
-        }
-    }
-
     [CollectionDefinition("FormMain")]
-    public class FormMainCollection : ICollectionFixture<FormMainFixture>
+    public class FormMainCollection
     {
     }
 
     [Collection("FormMain")]
-    public class FormMainTests
+    public class FormMainTests : IDisposable
     {
-        private readonly FormMainFixture fixture;
+        private readonly string settingDir = Path.Combine(Path.GetTempPath(), "FormMainTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly string oldSettingPath = FormMain.SettingPath;
+        private readonly FormMain main;
 
-        public FormMainTests(FormMainFixture fixture)
+        public FormMainTests()
         {
-            this.fixture = fixture;
+            Directory.CreateDirectory(settingDir);
+            File.WriteAllText(settingDir + "Settings.txt", "LEVEL_00=" + new DatabaseConnection().Encrypt(string.Empty) + "\r\nLABEL_SIZE=7\r\nLABELS_DIRECTORY=" + settingDir + "\r\n");
+            File.WriteAllText(settingDir + "Network.txt", "NAME=Line 1\r\nIP=127.0.0.1\r\nVISIBLE=TRUE\r\nSCANANDPRINT=TRUE\r\nMAC=00:11:22:33:44:55\r\n");
+            FormMain.SettingPath = settingDir;
+            XMLParsing.CheckBoxTypeCount = 0;
+            main = new FormMain();
+            main.Show();
+            for (int wait = 0; wait < 1000 && main.starting; wait++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            FormMain.SettingPath = oldSettingPath;
+            Directory.Delete(settingDir, true);
+        }
+
+        private void Raise(string handler, EventArgs e)
+        {
+            typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, e });
         }
 
         [Fact]
         public void StartUpLoadsSettingsFavouritesAndTextsAndClosingSavesThem()
         {
-            FormMain main = fixture.Main;
             Assert.False(main.starting);
             Assert.Equal(7, main.TheSettings.LabelDesignSize);
             // LEVEL_00 decrypts to empty only when the database link existed before LoadSettings.
             Assert.Equal(5, main.iSecurityLevel);
             Assert.Equal("No record found.", main.LanguageString[74]);
             Assert.Equal("Value below the minimum", main.ErrorStrings[14]);
-            ZenvotiaButton printerButton = fixture.Run(() => (ZenvotiaButton)main.touchPanelNetwork.Controls.Find("buttonNetwork0", false)[0]);
+            ZenvotiaButton printerButton = (ZenvotiaButton)main.touchPanelNetwork.Controls.Find("buttonNetwork0", false)[0];
             Assert.Equal("Line 1", printerButton.Text);
             Assert.Equal("127.0.0.1", ((Settings.RemotePrinter)printerButton.Tag).IP);
 
-            fixture.Run(() =>
-            {
-                main.TheSettings.LabelDesignSize = 9;
-                main.TheSettings.RemotePrinters[0].Name = "Line 2";
-                fixture.Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
-            });
-            Assert.Contains("LABEL_SIZE=9", File.ReadAllLines(fixture.SettingDir + "Settings.txt"));
-            Assert.Contains("NAME=Line 2", File.ReadAllLines(fixture.SettingDir + "Network.txt"));
+            main.TheSettings.LabelDesignSize = 9;
+            main.TheSettings.RemotePrinters[0].Name = "Line 2";
+            Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.Contains("LABEL_SIZE=9", File.ReadAllLines(settingDir + "Settings.txt"));
+            Assert.Contains("NAME=Line 2", File.ReadAllLines(settingDir + "Network.txt"));
         }
 
         [Fact]
         public void ConvertErrorMessageSplitsCodeAndTexts()
         {
             string code = null, shortMessage = null, message = null;
-            fixture.Main.ConvertErrorMessage("ERROR:(14) Speed too low\r\n", ref code, ref shortMessage, ref message);
+            main.ConvertErrorMessage("ERROR:(14) Speed too low\r\n", ref code, ref shortMessage, ref message);
             Assert.Equal(new[] { "14", "Value below the minimum", "Speed too low" }, new[] { code, shortMessage, message });
 
-            fixture.Main.ConvertErrorMessage("WARNING:(40) Ribbon low", ref code, ref shortMessage, ref message);
+            main.ConvertErrorMessage("WARNING:(40) Ribbon low", ref code, ref shortMessage, ref message);
             Assert.Equal(new[] { "40", "Ribbon low", "Ribbon low" }, new[] { code, shortMessage, message });
         }
 
         [Fact]
-        public async Task UpdatePageSendsOneBatchedReadAndShowsEachReply()
+        public void UpdatePageSendsOneBatchedReadAndShowsEachReply()
         {
             TcpListener printer = new TcpListener(IPAddress.Loopback, 0);
             printer.Start();
@@ -155,15 +120,12 @@ namespace Tests
             inner.Controls.Add(delay);
             page.Controls.AddRange(new Control[] { speed, speedAgain, inner, version });
 
-            fixture.Run(() =>
-            {
-                fixture.Main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
-                fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
-                fixture.Main.PCEnabled = true;
-                fixture.Main.UpdatePage(page.Controls);
-                fixture.Main.DisablePCInterface();
-            });
-            await Task.WhenAny(answer, Task.Delay(5000));
+            main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
+            main.textBoxCurrentIP.Text = "127.0.0.1";
+            main.PCEnabled = true;
+            main.UpdatePage(page.Controls);
+            main.DisablePCInterface();
+            answer.Wait(5000);
             printer.Stop();
 
             Assert.Equal(new[] { "^R.300000030READ_SPEED\r\nREAD_PRINT_DELAY\r\n&%" }, received);

@@ -20,7 +20,9 @@ namespace Tests
 
     /// <summary>
     /// The watchdog's jobs, driven through FormWatchDog and its Watchdog with WatchdogClient
-    /// processes beside it. Application.Exit closes every form, so these run alone.
+    /// processes beside it. Application.Exit closes every form, so these run alone. The window
+    /// table is this test process's own, shared only with the clients it starts, so watchdogs and
+    /// clients of other runs on this machine neither answer nor register here.
     /// </summary>
     [Collection("Watchdog")]
     public class WatchdogTests : IDisposable
@@ -29,6 +31,12 @@ namespace Tests
         FormWatchDog form;
         List<Process> clients = new List<Process>();
         Dictionary<Process, List<string>> output = new Dictionary<Process, List<string>>();
+        static readonly string windows = Path.Combine(Path.GetTempPath(), "watchdog-windows-" + Guid.NewGuid().ToString("N"));
+
+        static WatchdogTests()
+        {
+            Environment.SetEnvironmentVariable("WINDOWSCE_WINDOWS", windows);
+        }
 
         static object Field(FormWatchDog form, string name)
         {
@@ -100,15 +108,24 @@ namespace Tests
             }
             // Restarted clients are known only by the PID they registered with.
             IEnumerable<int> pids = form == null ? new int[0] : ((List<Client>)Field(form, "registeredClients")).Select(c => c.PID);
-            foreach (int pid in clients.Select(c => c.Id).Concat(pids))
+            foreach (int pid in clients.Select(c => c.Id).Concat(pids).ToList())
             {
                 try
                 {
-                    Process.GetProcessById(pid).Kill();
+                    Process client = Process.GetProcessById(pid);
+                    client.Kill();
+                    client.WaitForExit(5000);
                 }
                 catch (Exception)
                 {
                 }
+            }
+            try
+            {
+                Directory.Delete(windows, true);
+            }
+            catch (IOException)
+            {
             }
         }
 
@@ -176,6 +193,7 @@ namespace Tests
             StartClient("unregister");
 
             Assert.True(program.Join(30000));
+            form = watchdog;
             Assert.Contains("NEW_CLIENT: WatchdogClient\r\nCLIENT_REMOVED: 0\r\n", Log(watchdog));
         }
 

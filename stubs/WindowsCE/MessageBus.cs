@@ -2,7 +2,8 @@
 // of live message windows and carries window messages between processes on this machine, as UDP
 // datagrams on 127.0.0.1 only. A window's handle is the loopback port it listens on. The table is
 // one file per window, named by its handle and holding its owner's process and thread id, in a
-// folder shared by every process of this user.
+// folder shared by every process of this user, or in the folder named by WINDOWSCE_WINDOWS, which
+// a process and the processes it starts then share alone.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -17,7 +18,8 @@ namespace Microsoft.WindowsCE.Forms
     {
         internal const int HWND_BROADCAST = 0xffff;
 
-        static readonly string tableFolder = Path.Combine(Path.GetTempPath(), "WindowsCE-windows-" + Environment.UserName);
+        static readonly string tableFolder = Environment.GetEnvironmentVariable("WINDOWSCE_WINDOWS")
+            ?? Path.Combine(Path.GetTempPath(), "WindowsCE-windows-" + Environment.UserName);
 
         /// <summary>
         /// Opens the socket of a new window on the calling thread and enters it in the table.
