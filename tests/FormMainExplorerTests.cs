@@ -13,22 +13,20 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The menu, the Explorer and the file jobs of FormMain, driven through its buttons on the
-    /// shared FormMain, with the PC folders in a temporary directory and a printer stand-in of
-    /// its own per test.
+    /// The menu, the Explorer and the file jobs of FormMain, driven through its buttons, with the
+    /// PC folders in a temporary directory and a printer stand-in of its own per test.
     /// </summary>
     [Collection("FormMain")]
     public class FormMainExplorerTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
         private readonly FormMain main;
         private readonly string pc;
         private readonly Stubs.PrinterStandIn printer;
 
-        public FormMainExplorerTests(FormMainFixture fixture)
+        public FormMainExplorerTests()
         {
-            this.fixture = fixture;
             main = fixture.Main;
             pc = fixture.SettingDir + "Explorer" + Guid.NewGuid().ToString("N") + "\\";
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -36,26 +34,24 @@ namespace Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             printer = new Stubs.PrinterStandIn(pc + "Printer", port).Start();
-            fixture.Run(() =>
+            foreach (string name in new[] { "localLabel", "USBFiles", "localFont", "USBFont", "localGraphic", "USBGraphic" })
             {
-                foreach (string name in new[] { "localLabel", "USBFiles", "localFont", "USBFont", "localGraphic", "USBGraphic" })
-                {
-                    string folder = pc + (name.StartsWith("USB") ? "USB" : name.Substring(5) + "s") + "\\";
-                    Directory.CreateDirectory(folder);
-                    Get<ZenvotiaFile>(name).Root = folder;
-                    Get<ZenvotiaFile>(name).TheDir = string.Empty;
-                }
-                main.Comms.CloseTCPPort();
-                main.textBoxCurrentIP.Text = "127.0.0.1";
-                main.textBoxPort.Text = port.ToString();
-                main.PCEnabled = false;
-            });
+                string folder = pc + (name.StartsWith("USB") ? "USB" : name.Substring(5) + "s") + "\\";
+                Directory.CreateDirectory(folder);
+                Get<ZenvotiaFile>(name).Root = folder;
+                Get<ZenvotiaFile>(name).TheDir = string.Empty;
+            }
+            main.Comms.CloseTCPPort();
+            main.textBoxCurrentIP.Text = "127.0.0.1";
+            main.textBoxPort.Text = port.ToString();
+            main.PCEnabled = false;
         }
 
         public void Dispose()
         {
-            fixture.Run(() => main.DisablePCInterface());
+            main.DisablePCInterface();
             printer.Stop();
+            fixture.Dispose();
         }
 
         /// <summary>
@@ -63,13 +59,10 @@ namespace Tests
         /// </summary>
         private void Connect()
         {
-            fixture.Run(() =>
-            {
-                main.PCEnabled = true;
-                main.Comms.WriteMessage("READ_HEAD_MODEL\r\nREAD_HEAD_TYPE");
-                FormMain.HeadModel = MiscUtils.ZenvotiaMessage(main.Comms.MessageString, "READ_HEAD_MODEL=");
-                FormMain.HeadType = MiscUtils.ZenvotiaMessage(main.Comms.MessageString, "READ_HEAD_TYPE=");
-            });
+            main.PCEnabled = true;
+            main.Comms.WriteMessage("READ_HEAD_MODEL\r\nREAD_HEAD_TYPE");
+            FormMain.HeadModel = MiscUtils.ZenvotiaMessage(main.Comms.MessageString, "READ_HEAD_MODEL=");
+            FormMain.HeadType = MiscUtils.ZenvotiaMessage(main.Comms.MessageString, "READ_HEAD_TYPE=");
         }
 
         private T Get<T>(string field)
@@ -98,18 +91,15 @@ namespace Tests
 
         private string[] Listed(string browser)
         {
-            return fixture.Run(() => Get<ZenvotiaFile>(browser).FileList.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            return Get<ZenvotiaFile>(browser).FileList.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
         private void Tick(string browser, params string[] names)
         {
-            fixture.Run(() =>
+            foreach (ListViewItem item in Get<ZenvotiaFile>(browser).FileList.Items)
             {
-                foreach (ListViewItem item in Get<ZenvotiaFile>(browser).FileList.Items)
-                {
-                    item.Checked = names.Contains(item.Text);
-                }
-            });
+                item.Checked = names.Contains(item.Text);
+            }
         }
 
         /// <summary>
@@ -117,48 +107,41 @@ namespace Tests
         /// </summary>
         private void Open(string browser, string folder)
         {
-            fixture.Run(() =>
-            {
-                ZenvotiaFile theBrowser = Get<ZenvotiaFile>(browser);
-                TreeNode node = theBrowser.GetNodeFromPath(theBrowser.DirTree.Nodes[0], theBrowser.DirTree.Nodes[0].Text + "\\" + folder);
-                theBrowser.tree_AfterSelect(theBrowser.DirTree, new TreeViewEventArgs(node, TreeViewAction.ByMouse));
-            });
+            ZenvotiaFile theBrowser = Get<ZenvotiaFile>(browser);
+            TreeNode node = theBrowser.GetNodeFromPath(theBrowser.DirTree.Nodes[0], theBrowser.DirTree.Nodes[0].Text + "\\" + folder);
+            theBrowser.tree_AfterSelect(theBrowser.DirTree, new TreeViewEventArgs(node, TreeViewAction.ByMouse));
         }
 
         /// <summary>
-        /// Clicks the control on the UI thread and answers each popup it shows in turn: a string
-        /// is typed on the keyboard and OK pressed, a DialogResult closes a message box. Returns
-        /// the texts the popups showed.
+        /// Clicks the control and answers each popup it shows in turn: a string is typed on the
+        /// keyboard and OK pressed, a DialogResult closes a message box. Returns the texts the
+        /// popups showed.
         /// </summary>
         private List<string> Click(string control, params object[] answers)
         {
             Control theControl = Get<Control>(control);
             List<string> shown = new List<string>();
-            ManualResetEventSlim done = new ManualResetEventSlim();
-            Exception error = null;
-            main.BeginInvoke((Action)(() =>
+            Queue<object> left = new Queue<object>(answers);
+            HashSet<Form> answered = new HashSet<Form>();
+            bool leftOpen = false;
+            using (System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                try
+                // The popups run their modal loops on this thread, which runs this timer.
+                answering.Tick += (s, e) =>
                 {
-                    typeof(Control).GetMethod("OnClick", Private).Invoke(theControl, new object[] { EventArgs.Empty });
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                done.Set();
-            }));
-            foreach (object answer in answers)
-            {
-                Form popup = null;
-                for (int wait = 0; popup == null && wait < 200; wait++)
-                {
-                    Thread.Sleep(50);
-                    popup = fixture.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && f.Modal && f.Visible));
-                }
-                Assert.NotNull(popup);
-                fixture.Run(() =>
-                {
+                    Form popup = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && f.Modal && f.Visible && !answered.Contains(f));
+                    if (popup == null)
+                    {
+                        return;
+                    }
+                    answered.Add(popup);
+                    if (left.Count == 0)
+                    {
+                        leftOpen = true;
+                        popup.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
+                    object answer = left.Dequeue();
                     FormKeyboard keyboard = popup as FormKeyboard;
                     FieldInfo text = popup.GetType().GetField("msgbox_text", Private);
                     shown.Add(keyboard != null ? "keyboard" : text != null ? (string)text.GetValue(popup)
@@ -168,13 +151,12 @@ namespace Tests
                         keyboard.textBoxUserEntry.Text = (string)answer;
                     }
                     popup.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
-                });
+                };
+                answering.Start();
+                typeof(Control).GetMethod("OnClick", Private).Invoke(theControl, new object[] { EventArgs.Empty });
             }
-            Assert.True(done.Wait(20000), "a popup is left open");
-            if (error != null)
-            {
-                throw error;
-            }
+            Assert.False(leftOpen, "a popup is left open");
+            Assert.Empty(left);
             return shown;
         }
 
@@ -182,16 +164,16 @@ namespace Tests
         public void MenuShowsPanelsPagesSetUpAndServiceInformation()
         {
             Control toolbar = Get<Control>("toolbarMain");
-            Func<string, bool> visible = name => fixture.Run(() => Get<Control>(name).Visible);
-            Func<string> page = () => fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name);
+            Func<string, bool> visible = name => Get<Control>(name).Visible;
+            Func<string> page = () => main.tabControlCentrePages.SelectedTab.Name;
 
-            fixture.Run(() => typeof(Control).GetMethod("OnMouseUp", Private).Invoke(toolbar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, toolbar.Height * 3 / 8, 0) }));
+            typeof(Control).GetMethod("OnMouseUp", Private).Invoke(toolbar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, toolbar.Height * 3 / 8, 0) });
             Assert.True(visible("touchPanelSettings"));
             Assert.False(visible("touchPanelFile"));
             Click("buttonPrinter");
             Assert.Equal("tabPagePrinter", page());
 
-            fixture.Run(() => typeof(Control).GetMethod("OnMouseUp", Private).Invoke(toolbar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, toolbar.Height * 5 / 8, 0) }));
+            typeof(Control).GetMethod("OnMouseUp", Private).Invoke(toolbar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, toolbar.Height * 5 / 8, 0) });
             Click("buttonPrinterDiag");
             Assert.True(visible("touchPanelService2"));
             Assert.Equal("tabPageSmallStatus", page());
@@ -199,16 +181,16 @@ namespace Tests
             Assert.True(visible("touchPanelService"));
 
             // A Tag an XML EXIST entry has replaced keeps its number in Max.
-            fixture.Run(() => Get<Control>("buttonFileManagement").Tag = new TagClass(string.Empty, "#X#", 0) { Max = 7 });
+            Get<Control>("buttonFileManagement").Tag = new TagClass(string.Empty, "#X#", 0) { Max = 7 };
             Click("buttonFileManagement");
             Assert.True(visible("touchPanelFileManagement"));
             Click("buttonCancelFiles");
             Assert.True(visible("touchPanelFile"));
 
             Click("buttonShowSettings");
-            Assert.Equal(1, fixture.Run(() => main.tabControlFullInterface.SelectedIndex));
+            Assert.Equal(1, main.tabControlFullInterface.SelectedIndex);
             Click("buttonShowSettings");
-            Assert.Equal(0, fixture.Run(() => main.tabControlFullInterface.SelectedIndex));
+            Assert.Equal(0, main.tabControlFullInterface.SelectedIndex);
 
             Connect();
             string software = Click("buttonSoftware", DialogResult.OK).Single();
@@ -225,39 +207,36 @@ namespace Tests
 
             Click("buttonCancelFiles");
             Click("buttonSelectLabel");
-            Assert.Equal("tabPageLocal", fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name));
-            Assert.True(fixture.Run(() => Get<Control>("buttonSelect").Visible && Get<Control>("buttonCancel").Visible));
+            Assert.Equal("tabPageLocal", main.tabControlCentrePages.SelectedTab.Name);
+            Assert.True(Get<Control>("buttonSelect").Visible && Get<Control>("buttonCancel").Visible);
             Assert.Equal(new[] { "Line 2", "First.QDL" }, Listed("localLabel"));
 
             // A double-clicked folder opens; Select on a folder sends nothing.
-            fixture.Run(() => Get<ZenvotiaFile>("localLabel").FileList.Items[0].Selected = true);
+            Get<ZenvotiaFile>("localLabel").FileList.Items[0].Selected = true;
             Click("buttonSelect");
             Assert.Null(printer.LastLabel);
-            fixture.Run(() => typeof(Control).GetMethod("OnDoubleClick", Private).Invoke(Get<ZenvotiaFile>("localLabel").FileList, new object[] { EventArgs.Empty }));
+            typeof(Control).GetMethod("OnDoubleClick", Private).Invoke(Get<ZenvotiaFile>("localLabel").FileList, new object[] { EventArgs.Empty });
             Assert.Equal(new[] { "Second.QDL", "Third.QDL" }, Listed("localLabel"));
 
-            fixture.Run(() => Get<ZenvotiaFile>("localLabel").FileList.Items[1].Selected = true);
+            Get<ZenvotiaFile>("localLabel").FileList.Items[1].Selected = true;
             Click("buttonSelect");
             Assert.Equal(File.ReadAllBytes(pc + "Labels/Line 2/Third.QDL"), printer.LastLabel);
-            Assert.False(fixture.Run(() => Get<Control>("buttonSelect").Visible));
-            Assert.Equal("tabPageSmallStatus", fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name));
+            Assert.False(Get<Control>("buttonSelect").Visible);
+            Assert.Equal("tabPageSmallStatus", main.tabControlCentrePages.SelectedTab.Name);
 
             // The postview of a 300 x 250 mm label at 12 dots/mm, 4 to 1, with its 5-dot margin.
             Click("buttonPreview");
             PictureBox postview = Get<PictureBox>("pictureBoxPostview");
-            Assert.Equal(new System.Drawing.Size(900, 755), fixture.Run(() => postview.Image.Size));
+            Assert.Equal(new System.Drawing.Size(900, 755), postview.Image.Size);
             Panel panel = Get<Panel>("panelPostview");
-            fixture.Run(() =>
-            {
-                typeof(Control).GetMethod("OnMouseDown", Private).Invoke(postview, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 200, 0) });
-                typeof(Control).GetMethod("OnMouseMove", Private).Invoke(postview, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 240, 160, 0) });
-            });
-            Assert.Equal(new System.Drawing.Point(-60, -40), fixture.Run(() => panel.AutoScrollPosition));
+            typeof(Control).GetMethod("OnMouseDown", Private).Invoke(postview, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 200, 0) });
+            typeof(Control).GetMethod("OnMouseMove", Private).Invoke(postview, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 240, 160, 0) });
+            Assert.Equal(new System.Drawing.Point(-60, -40), panel.AutoScrollPosition);
             // Mono's X11 clipboard does not give images back, so only their presence is checked.
-            fixture.Run(() => Clipboard.SetText("nothing"));
-            Assert.False(fixture.Run(() => Clipboard.ContainsImage()));
+            Clipboard.SetText("nothing");
+            Assert.False(Clipboard.ContainsImage());
             Click("pictureBoxPostview");
-            Assert.True(fixture.Run(() => Clipboard.ContainsImage()));
+            Assert.True(Clipboard.ContainsImage());
         }
 
         [Fact]
@@ -267,21 +246,21 @@ namespace Tests
             Click("buttonFileManagement");
             Click("buttonLabels");
             Click("buttonCreateDirectories");
-            Assert.True(fixture.Run(() => Get<Control>("buttonCreateFolder").Visible));
+            Assert.True(Get<Control>("buttonCreateFolder").Visible);
             Click("buttonCreateFolder", "Line 1");
             Assert.Equal(new[] { "Line 1", "A.QDL", "B.QDL", "C.QDL" }, Listed("localLabel"));
             Assert.StartsWith("This name is already in use.", Click("buttonCreateFolder", "Line 1", DialogResult.OK)[1]);
 
             Click("buttonMoveLabels");
             Click("buttonMove");
-            Assert.False(fixture.Run(() => Get<Control>("buttonPaste").Visible));
+            Assert.False(Get<Control>("buttonPaste").Visible);
             Tick("localLabel", "A.QDL", "B.QDL");
             Click("buttonMove");
             Open("localLabel", "Line 1");
             Click("buttonPaste");
             Assert.Equal(new[] { "A.QDL", "B.QDL" }, Names(pc + "Labels/Line 1"));
             Assert.Equal(new[] { "A.QDL", "B.QDL" }, Listed("localLabel"));
-            Assert.True(fixture.Run(() => Get<Control>("buttonMove").Visible));
+            Assert.True(Get<Control>("buttonMove").Visible);
 
             // Pasting where the file is already: it stays, and the operator is told.
             Tick("localLabel", "A.QDL");
@@ -308,7 +287,7 @@ namespace Tests
             Files(pc + "Labels", "A.QDL");
 
             Click("buttonAddLabels");
-            Assert.Equal("tabPageUSB", fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name));
+            Assert.Equal("tabPageUSB", main.tabControlCentrePages.SelectedTab.Name);
             Assert.Equal(new[] { "Set", "A.QDL", "B.PRN" }, Listed("USBFiles"));
             Tick("USBFiles", "Set", "A.QDL", "B.PRN");
             Assert.StartsWith("This name is already in use.\r\n\r\nA.QDL", Click("buttonCopyLabel", DialogResult.OK).Single());
@@ -347,7 +326,7 @@ namespace Tests
             Connect();
 
             Click("buttonRemoteAddLabels");
-            Assert.Equal("tabPageLocal", fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name));
+            Assert.Equal("tabPageLocal", main.tabControlCentrePages.SelectedTab.Name);
             Tick("localLabel", "A.QDL", "B.QDL", "Set");
             Click("buttonRemoteLabelsCopy");
             Assert.Equal(new[] { "A.QDL", "B.QDL", "Set" }, Names(PrinterDir("Labels")));
@@ -388,7 +367,7 @@ namespace Tests
             Connect();
 
             Click("buttonRemoteAddFonts");
-            Assert.Equal("tabPageLocalFont", fixture.Run(() => main.tabControlCentrePages.SelectedTab.Name));
+            Assert.Equal("tabPageLocalFont", main.tabControlCentrePages.SelectedTab.Name);
             Click("buttonRemoteCopyFonts");
             Assert.Empty(Names(PrinterDir("PrintEngine/Fonts")));
             Tick("localFont", "a.ttf", "b.ttf");

@@ -14,10 +14,49 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// FormMain started through its real constructor on the test's thread, with its settings
-    /// folder in a temporary directory. Mono's WinForms shares one X connection between threads,
-    /// so no form here runs a message loop on a thread of its own: a second thread pumping X
-    /// events takes the events another thread waits for, and that thread hangs.
+    /// A FormMain started through its real constructor on the test's own thread, with its
+    /// settings folder in a temporary directory, and closed again after the test. No form runs a
+    /// message loop on a thread of its own: Mono's WinForms shares one X connection between
+    /// threads, and a second thread pumping X events takes the events another thread waits for.
+    /// </summary>
+    public sealed class FormMainFixture : IDisposable
+    {
+        public readonly string SettingDir = Path.Combine(Path.GetTempPath(), "FormMainTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public readonly FormMain Main;
+        private readonly string oldSettingPath = FormMain.SettingPath;
+
+        public FormMainFixture()
+        {
+            Directory.CreateDirectory(SettingDir);
+            File.WriteAllText(SettingDir + "Settings.txt", "LEVEL_00=" + new DatabaseConnection().Encrypt(string.Empty) + "\r\nLABEL_SIZE=7\r\nLABELS_DIRECTORY=" + SettingDir + "\r\n");
+            File.WriteAllText(SettingDir + "Network.txt", "NAME=Line 1\r\nIP=127.0.0.1\r\nVISIBLE=TRUE\r\nSCANANDPRINT=TRUE\r\nMAC=00:11:22:33:44:55\r\n");
+            FormMain.SettingPath = SettingDir;
+            // The program loads its check box types once a run; each FormMain here is a new start.
+            XMLParsing.CheckBoxTypeCount = 0;
+            Main = new FormMain();
+            Main.Show();
+            for (int wait = 0; wait < 1000 && Main.starting; wait++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public void Raise(string handler, EventArgs e)
+        {
+            typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { Main, e });
+        }
+
+        public void Dispose()
+        {
+            Main.Dispose();
+            FormMain.SettingPath = oldSettingPath;
+            Directory.Delete(SettingDir, true);
+        }
+    }
+
+    /// <summary>
+    /// The test classes that start FormMain run one after another.
     /// </summary>
     [CollectionDefinition("FormMain")]
     public class FormMainCollection
@@ -27,41 +66,17 @@ namespace Tests
     [Collection("FormMain")]
     public class FormMainTests : IDisposable
     {
-        private readonly string settingDir = Path.Combine(Path.GetTempPath(), "FormMainTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        private readonly string oldSettingPath = FormMain.SettingPath;
-        private readonly FormMain main;
-
-        public FormMainTests()
-        {
-            Directory.CreateDirectory(settingDir);
-            File.WriteAllText(settingDir + "Settings.txt", "LEVEL_00=" + new DatabaseConnection().Encrypt(string.Empty) + "\r\nLABEL_SIZE=7\r\nLABELS_DIRECTORY=" + settingDir + "\r\n");
-            File.WriteAllText(settingDir + "Network.txt", "NAME=Line 1\r\nIP=127.0.0.1\r\nVISIBLE=TRUE\r\nSCANANDPRINT=TRUE\r\nMAC=00:11:22:33:44:55\r\n");
-            FormMain.SettingPath = settingDir;
-            XMLParsing.CheckBoxTypeCount = 0;
-            main = new FormMain();
-            main.Show();
-            for (int wait = 0; wait < 1000 && main.starting; wait++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
+        private readonly FormMainFixture fixture = new FormMainFixture();
 
         public void Dispose()
         {
-            main.Dispose();
-            FormMain.SettingPath = oldSettingPath;
-            Directory.Delete(settingDir, true);
-        }
-
-        private void Raise(string handler, EventArgs e)
-        {
-            typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, e });
+            fixture.Dispose();
         }
 
         [Fact]
         public void StartUpLoadsSettingsFavouritesAndTextsAndClosingSavesThem()
         {
+            FormMain main = fixture.Main;
             Assert.False(main.starting);
             Assert.Equal(7, main.TheSettings.LabelDesignSize);
             // LEVEL_00 decrypts to empty only when the database link existed before LoadSettings.
@@ -74,19 +89,19 @@ namespace Tests
 
             main.TheSettings.LabelDesignSize = 9;
             main.TheSettings.RemotePrinters[0].Name = "Line 2";
-            Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
-            Assert.Contains("LABEL_SIZE=9", File.ReadAllLines(settingDir + "Settings.txt"));
-            Assert.Contains("NAME=Line 2", File.ReadAllLines(settingDir + "Network.txt"));
+            fixture.Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.Contains("LABEL_SIZE=9", File.ReadAllLines(fixture.SettingDir + "Settings.txt"));
+            Assert.Contains("NAME=Line 2", File.ReadAllLines(fixture.SettingDir + "Network.txt"));
         }
 
         [Fact]
         public void ConvertErrorMessageSplitsCodeAndTexts()
         {
             string code = null, shortMessage = null, message = null;
-            main.ConvertErrorMessage("ERROR:(14) Speed too low\r\n", ref code, ref shortMessage, ref message);
+            fixture.Main.ConvertErrorMessage("ERROR:(14) Speed too low\r\n", ref code, ref shortMessage, ref message);
             Assert.Equal(new[] { "14", "Value below the minimum", "Speed too low" }, new[] { code, shortMessage, message });
 
-            main.ConvertErrorMessage("WARNING:(40) Ribbon low", ref code, ref shortMessage, ref message);
+            fixture.Main.ConvertErrorMessage("WARNING:(40) Ribbon low", ref code, ref shortMessage, ref message);
             Assert.Equal(new[] { "40", "Ribbon low", "Ribbon low" }, new[] { code, shortMessage, message });
         }
 
@@ -120,11 +135,11 @@ namespace Tests
             inner.Controls.Add(delay);
             page.Controls.AddRange(new Control[] { speed, speedAgain, inner, version });
 
-            main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
-            main.textBoxCurrentIP.Text = "127.0.0.1";
-            main.PCEnabled = true;
-            main.UpdatePage(page.Controls);
-            main.DisablePCInterface();
+            fixture.Main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
+            fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
+            fixture.Main.PCEnabled = true;
+            fixture.Main.UpdatePage(page.Controls);
+            fixture.Main.DisablePCInterface();
             answer.Wait(5000);
             printer.Stop();
 
