@@ -14,8 +14,11 @@ namespace Tests
 {
     /// <summary>
     /// FormLog against the FTP stand-in (stubs/ftp/printer-ftp.sh), which each test starts on
-    /// 127.0.0.1:21, the port that "ftp://" + IP implies, serving a log folder made for it.
+    /// port 21, the port that "ftp://" + IP implies, serving a log folder made for it. Other test
+    /// runs on this machine may hold 127.0.0.1:21, so the printer's address is a loopback
+    /// address of this process's own.
     /// </summary>
+    [Collection("FormMain")]
     public class FormLogTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "formlog-" + Guid.NewGuid().ToString("N"));
@@ -26,6 +29,8 @@ namespace Tests
         private readonly List<string> popups = new List<string>();
         private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
         private DialogResult answer = DialogResult.OK;
+        private readonly string oldSettingPath = FormMain.SettingPath;
+        private static readonly string ip = "127.1." + (Process.GetCurrentProcess().Id >> 8 & 255) + "." + (Process.GetCurrentProcess().Id & 255);
 
         public FormLogTests()
         {
@@ -33,6 +38,7 @@ namespace Tests
             localFolder = Path.Combine(root, "local");
             Directory.CreateDirectory(logFolder);
             Directory.CreateDirectory(localFolder);
+            FormMain.SettingPath = Path.Combine(root, "settings") + Path.DirectorySeparatorChar;
             File.WriteAllText(Path.Combine(logFolder, "ZenvotiaLog_2.txt"), "01/02/2024 10:00:00 - SET_RUNNING 1\r\n\r\n01/02/2024 10:05:00 - CLEAR_TOTAL_PRINTS\r\n");
             File.WriteAllText(Path.Combine(logFolder, "ZenvotiaLog_1.txt"), "x\r\n");
             File.WriteAllText(Path.Combine(logFolder, "other.txt"), "x\r\n");
@@ -48,6 +54,7 @@ namespace Tests
                 server.Kill();
                 server.WaitForExit();
             }
+            FormMain.SettingPath = oldSettingPath;
             Directory.Delete(root, true);
         }
 
@@ -56,14 +63,14 @@ namespace Tests
         private void StartServer()
         {
             string dir = Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
-            server = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "stubs", "ftp", "printer-ftp.sh") + "\" \"" + Path.Combine(root, "ftp") + "\" 21") { UseShellExecute = false, RedirectStandardError = true });
+            server = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "stubs", "ftp", "printer-ftp.sh") + "\" \"" + Path.Combine(root, "ftp") + "\" 21 " + ip) { UseShellExecute = false, RedirectStandardError = true });
             server.ErrorDataReceived += (s, e) => { };
             server.BeginErrorReadLine();
             for (int i = 0; ; i++)
             {
                 try
                 {
-                    using (new TcpClient("127.0.0.1", 21))
+                    using (new TcpClient(ip, 21))
                         return;
                 }
                 catch (SocketException) when (i < 50)
@@ -115,7 +122,7 @@ namespace Tests
         public void ListsTheZenvotiaLogFilesOfThePrinter()
         {
             StartServer();
-            Open("127.0.0.1");
+            Open(ip);
 
             Assert.Equal(new[] { "ZenvotiaLog_1.txt", "ZenvotiaLog_2.txt" }, Files.Items.Cast<string>());
             Assert.Equal("Log files from : Line 3", form.Controls["lblLogFiles"].Text);
@@ -126,7 +133,7 @@ namespace Tests
         public void OpensALogFileAndExplainsTheSelectedLine()
         {
             StartServer();
-            Open("127.0.0.1");
+            Open(ip);
 
             Files.SelectedItem = "ZenvotiaLog_2.txt";
             Click("zenvotiaButtonOpen");
@@ -144,7 +151,7 @@ namespace Tests
         public void DeletesALogFileOnlyAfterYes()
         {
             StartServer();
-            Open("127.0.0.1");
+            Open(ip);
             Files.SelectedItem = "ZenvotiaLog_1.txt";
 
             answer = DialogResult.No;
@@ -160,11 +167,11 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(null)]
-        [InlineData("127.0.0.1")]
-        public void NoPrinterOrNoServerShowsTheErrorAndCloses(string ip)
+        [InlineData(false)]
+        [InlineData(true)]
+        public void NoPrinterOrNoServerShowsTheErrorAndCloses(bool printer)
         {
-            Open(ip);
+            Open(printer ? ip : null);
 
             Assert.Single(popups);
             Assert.True(form.IsDisposed);
