@@ -172,15 +172,17 @@ namespace TortaVan
         // Create the connection string
         public string getConnectionString()
         {
+            // Database= and NoCreat=1 are read by the SQLite ODBC driver standing in for both
+            // drivers on Linux (stubs/odbc), which ignores Dbq=.
             if (isExcel)
             {
                 // ReadOnly=false is needed because the Excel path writes the used marker back into
                 // the sheet.
-                return "Driver={" + ExcelDriver + "};Dbq=" + location + "; ReadOnly=false;";
+                return "Driver={" + ExcelDriver + "};Dbq=" + location + "; ReadOnly=false;Database=" + location + ";NoCreat=1;";
             }
             else
             {
-                return "Driver={" + AccessDriver + "};Dbq=" + location;
+                return "Driver={" + AccessDriver + "};Dbq=" + location + ";Database=" + location + ";NoCreat=1";
             }
 
         }
@@ -200,7 +202,8 @@ namespace TortaVan
                 {
                     conn = new OdbcConnection(conString);
                     conn.Open();
-                    DataTable dbTable = conn.GetSchema("Tables");
+                    // OdbcConnection.GetSchema throws under Mono; stubs/odbc/OdbcSchema asks the driver.
+                    DataTable dbTable = OdbcSchema.GetSchema(conn, "Tables");
                     foreach (DataRow row in dbTable.Rows)
                     {
                         string tableName = row["TABLE_NAME"].ToString();
@@ -244,7 +247,8 @@ namespace TortaVan
                 {
                     conn = new OdbcConnection(conString);
                     conn.Open();
-                    DataTable Fields = conn.GetSchema("Columns");
+                    // OdbcConnection.GetSchema throws under Mono; stubs/odbc/OdbcSchema asks the driver.
+                    DataTable Fields = OdbcSchema.GetSchema(conn, "Columns");
                     int filterNameField = 0;
 
                     foreach (DataRow row in Fields.Rows)
