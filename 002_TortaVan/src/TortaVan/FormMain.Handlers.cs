@@ -582,11 +582,5 @@ namespace TortaVan
         private void buttonCreateLabel_Click(object sender, EventArgs e)
         {
         }
-
-        // Issue 10: database
-
-        private void timerAutomate_Tick(object sender, EventArgs e)
-        {
-        }
     }
 }

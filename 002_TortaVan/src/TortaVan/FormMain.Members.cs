@@ -245,6 +245,10 @@ namespace TortaVan
         /// </summary>
         public bool DownloadFile(string fileName, DataLayer comms)
         {
+            if (StartDatabaseRun(fileName))
+            {
+                return true;
+            }
             Parser theParser = new Parser();
             theParser.PromptUser += Parser_PromptUser;
             if (!theParser.Parse(fileName))
