@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Stubs;
+using TortaVan;
+using Xunit;
+
+namespace Tests
+{
+    [CollectionDefinition("Database", DisableParallelization = true)]
+    public class DatabaseCollection
+    {
+    }
+
+    /// <summary>
+    /// Database printing through FormMain, DoAction and the Parser, on SQLite data files made here
+    /// through the ODBC driver standing in for Access (stubs/odbc), with the printer stand-in on a
+    /// free loopback port. Modal dialogs are answered in turn by a timer.
+    /// </summary>
+    [Collection("Database")]
+    public class DatabaseTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly string root = Path.Combine(Path.GetTempPath(), "database-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly string oldSettingPath = FormMain.SettingPath;
+        private readonly PrinterStandIn printer;
+        private readonly FormMain main;
+        private readonly string data;
+
+        public DatabaseTests()
+        {
+            Directory.CreateDirectory(root);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            printer = new PrinterStandIn(root + "printer", port).Start();
+            FormMain.SettingPath = root;
+            FormMain.AppPath = AppDomain.CurrentDomain.BaseDirectory + "/";
+            main = new FormMain();
+            Invoke(main, "timerAfterStartup_Tick");
+            main.textBoxCurrentIP.Text = "127.0.0.1";
+            main.textBoxPort.Text = port.ToString();
+            data = MakeData("Parts.accdb", "A1", "A2", "A3");
+        }
+
+        public void Dispose()
+        {
+            main.Comms.CloseTCPPort();
+            main.Dispose();
+            printer.Stop();
+            FormMain.SettingPath = oldSettingPath;
+            Directory.Delete(root, true);
+        }
+
+        private static void Invoke(object target, string method)
+        {
+            target.GetType().GetMethod(method, Any).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A table Parts (Id, Serial, Name, Used) with one row per serial, Used left empty.
+        /// </summary>
+        private string MakeData(string name, params string[] serials)
+        {
+            string path = root + name;
+            using (OdbcConnection conn = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb, *.accdb)};Database=" + path))
+            {
+                conn.Open();
+                new OdbcCommand("CREATE TABLE Parts (Id INTEGER PRIMARY KEY, Serial TEXT, Name TEXT, Used TEXT)", conn).ExecuteNonQuery();
+                foreach (string serial in serials)
+                {
+                    OdbcCommand insert = new OdbcCommand("INSERT INTO Parts (Serial, Name) VALUES (?, ?)", conn);
+                    insert.Parameters.AddWithValue("@serial", serial);
+                    insert.Parameters.AddWithValue("@name", "Part " + serial);
+                    insert.ExecuteNonQuery();
+                }
+            }
+            return path;
+        }
+
+        private List<string> Column(string path, string column)
+        {
+            List<string> values = new List<string>();
+            using (OdbcConnection conn = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb, *.accdb)};Database=" + path))
+            {
+                conn.Open();
+                using (OdbcDataReader reader = new OdbcCommand("SELECT " + column + " FROM Parts ORDER BY Id", conn).ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        values.Add(Convert.ToString(reader.GetValue(0)));
+                    }
+                }
+            }
+            return values;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers the modal dialogs it opens, one step per dialog
+        /// in order; a step returns false to leave a dialog that is not its own.
+        /// </summary>
+        private void Answering(Action action, params Func<Form, bool>[] steps)
+        {
+            Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
+            Timer timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog != null && queue.Count > 0 && queue.Peek()(dialog))
+                {
+                    queue.Dequeue();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            Assert.Empty(queue);
+        }
+
+        private Func<Form, bool> OpenFile(string path)
+        {
+            return dialog =>
+            {
+                All(dialog).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = path;
+                All(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                return true;
+            };
+        }
+
+        private static Func<Form, bool> Close<T>(Action<T> fill = null) where T : Form
+        {
+            return dialog =>
+            {
+                if (!(dialog is T))
+                {
+                    return false;
+                }
+                fill?.Invoke((T)dialog);
+                Button ok = All(dialog).OfType<Button>().FirstOrDefault(b => b.Name.Equals("buttonOK", StringComparison.OrdinalIgnoreCase));
+                if (ok != null)
+                {
+                    ok.PerformClick();
+                }
+                else
+                {
+                    dialog.DialogResult = DialogResult.OK;
+                }
+                return true;
+            };
+        }
+
+        private static Func<Form, bool> Popup()
+        {
+            return dialog =>
+            {
+                if (dialog.GetType().Namespace == "TortaVan")
+                {
+                    return false;
+                }
+                dialog.Close();
+                return true;
+            };
+        }
+
+        private void Perform(string command, string data, Control control)
+        {
+            main.TheActions.Perform(command, data, control);
+        }
+
+        [Fact]
+        public void ChoicesOnTheDatabasePageAreStoredWithTheLabel()
+        {
+            FormDesign design = new FormDesign();
+            Panel page = new Panel();
+            page.Controls.Add(new Panel());
+            XMLParsing.LoadXMLFile("Database.xml", page.Controls, true);
+            Control Find(string name) => All(page).First(c => c.Name == name);
+
+            Answering(() => Perform("#SELECT_DATABASE#", "0", Find("buttonSelectAccess")), OpenFile(data));
+            Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
+            ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
+            Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
+            Perform("#SELECT_TABLE#", "0", tables);
+            Assert.Equal(4, Find("panelFieldList").Controls.Count);
+
+            Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));
+            Assert.Equal(new[] { "Id", "Serial", "Name", "Used" }, FormDesign.databaseLink.selectedFieldsList);
+            Perform("#SELECT_NONE_FIELDS#", "0", Find("buttonNoFields"));
+            Assert.Empty(Find("panelSelectedFieldList").Controls);
+            foreach (string field in new[] { "Serial", "Name" })
+            {
+                Control button = Find("panelFieldList").Controls.Cast<Control>().First(b => b.Text == field);
+                button.GetType().GetMethod("OnMouseUp", Any).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            }
+            Perform("#SELECT_FILTER#", "1", Find("comboBoxFilter"));
+            Perform("#ENABLE_FILTER#", "0", Find("checkBoxEnableFilter"));
+            ((ZenvotiaComboBox)Find("comboBoxSelectionMode")).SelectedIndex = 0;
+            Perform("#SELECTION_MODE#", "0", Find("comboBoxSelectionMode"));
+            Answering(() => Perform("#DATABASE_LOGIN#", "0", Find("buttonDatabaseLogin")),
+                Close<FormLogin>(f => { f.textBoxUserName.Text = "operator"; f.textBoxPassword.Text = "secret"; }));
+
+            Assert.True(design.Design1.Label.SaveLabel(root + "Db.T53C", "Db.T53C", true));
+            new FormDesign();
+            Assert.Equal(string.Empty, FormDesign.databaseLink.table);
+            Assert.True(new FormDesign().Design1.Label.LoadLabel(root + "Db.T53C"));
+            DatabaseConnection link = FormDesign.databaseLink;
+            Assert.Equal(new object[] { data, "Parts", "1", true, true, "operator", "secret" },
+                new object[] { link.location, link.table, link.filterField, link.filterEnabled, link.selectedOrAllFields, link.username, link.password });
+            Assert.Equal(new[] { "Serial", "Name" }, link.selectedFieldsList);
+        }
+    }
+}
