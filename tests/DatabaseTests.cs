@@ -46,6 +46,7 @@ namespace Tests
             FormMain.AppPath = AppDomain.CurrentDomain.BaseDirectory + "/";
             main = new FormMain();
             Invoke(main, "timerAfterStartup_Tick");
+            main.PCEnabled = true;
             main.textBoxCurrentIP.Text = "127.0.0.1";
             main.textBoxPort.Text = port.ToString();
             data = MakeData("Parts.accdb", "A1", "A2", "A3");
@@ -103,6 +104,44 @@ namespace Tests
             return values;
         }
 
+        /// <summary>
+        /// A label printing Serial and Name of one record of the data file's Parts table, with
+        /// the database link's header lines as LabelDesign writes them (values in UTF-16).
+        /// </summary>
+        private string MakeLabel(string name, string dataFile, params string[] link)
+        {
+            MemoryStream label = new MemoryStream();
+            void Ascii(string text) => label.Write(Encoding.ASCII.GetBytes(text), 0, text.Length);
+            void Line(string tag, string value)
+            {
+                Ascii("  " + tag + (tag.EndsWith("=") ? string.Empty : " "));
+                byte[] bytes = Encoding.Unicode.GetBytes(value);
+                label.Write(bytes, 0, bytes.Length);
+                Ascii("\r\n");
+            }
+            Ascii("LABEL_WIDTH 500\r\nDATABASE\r\n");
+            Line("DATABASE_PATH", dataFile);
+            Line("DATABASE_TABLE", "Parts");
+            Line("DATABASE_FIELDS", "Serial,Name,");
+            foreach (string entry in link)
+            {
+                Line(entry.Split(' ')[0], entry.Split(' ')[1]);
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                Ascii("FIELD " + i + "\r\nDRAW_TEXT\r\n");
+                Line("UNICODE_TEXT=", "@DATABASE@" + (i == 0 ? "Serial" : "Name"));
+            }
+            File.WriteAllBytes(root + name, label.ToArray());
+            return root + name;
+        }
+
+        private static bool Holds(byte[] label, string text)
+        {
+            Encoding bytes = Encoding.GetEncoding(28591);
+            return label != null && bytes.GetString(label).Contains(bytes.GetString(Encoding.Unicode.GetBytes(text)));
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -115,11 +154,16 @@ namespace Tests
         private void Answering(Action action, params Func<Form, bool>[] steps)
         {
             Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
+            DateTime giveUp = DateTime.Now.AddSeconds(30);
             Timer timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (dialog != null && queue.Count > 0 && queue.Peek()(dialog))
+                if (dialog != null && DateTime.Now > giveUp)
+                {
+                    dialog.Close();
+                }
+                else if (dialog != null && queue.Count > 0 && queue.Peek()(dialog))
                 {
                     queue.Dequeue();
                 }
@@ -162,12 +206,16 @@ namespace Tests
             };
         }
 
-        private static Func<Form, bool> Popup()
+        /// <summary>
+        /// Closes a message box; the program's own dialogs under it are shown to meanwhile.
+        /// </summary>
+        private static Func<Form, bool> Popup(Action<Form> meanwhile = null)
         {
             return dialog =>
             {
                 if (dialog.GetType().Namespace == "TortaVan")
                 {
+                    meanwhile?.Invoke(dialog);
                     return false;
                 }
                 dialog.Close();
@@ -220,6 +268,59 @@ namespace Tests
             Assert.Equal(new object[] { data, "Parts", "1", true, true, "operator", "secret" },
                 new object[] { link.location, link.table, link.filterField, link.filterEnabled, link.selectedOrAllFields, link.username, link.password });
             Assert.Equal(new[] { "Serial", "Name" }, link.selectedFieldsList);
+        }
+        [Fact]
+        public void SendingALabelFillsItsDatabaseFieldsFromTheRecordTheOperatorPicks()
+        {
+            bool sent = false;
+            string filtered = MakeLabel("Filter.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
+            Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A2"));
+            Assert.True(sent);
+            Assert.True(Holds(printer.LastLabel, "A2") && Holds(printer.LastLabel, "Part A2"));
+
+            // Without the filter every record is offered in FormTable.
+            string picked = MakeLabel("Pick.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED FALSE");
+            Answering(() => sent = main.DownloadFile(picked, main.Comms),
+                Close<FormTable>(t => { Assert.Equal(3, t.dataGridView1.Rows.Count); t.dataGridView1.ClearSelection(); t.dataGridView1.Rows[2].Selected = true; }));
+            Assert.True(sent);
+            Assert.True(Holds(printer.LastLabel, "Part A3"));
+
+            // A value no record holds is refused with a message, and nothing goes out.
+            printer.LastLabel = null;
+            Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "B9"), Popup());
+            Assert.False(sent);
+            Assert.Null(printer.LastLabel);
+        }
+
+        [Fact]
+        public void AnAutomatedRunSendsEveryRecordInTurnAndStopsOnStop()
+        {
+            List<string> progress = new List<string>();
+            Action<Form> watch = dialog => progress.Add(All(dialog).First(c => c.Name == "labelAuto").Text);
+            Func<Form, bool> stop = dialog =>
+            {
+                if (All(dialog).First(c => c.Name == "labelAuto").Text != "Database printing completed")
+                {
+                    return false;
+                }
+                All(dialog).OfType<Button>().First(b => b.Text == "Stop").PerformClick();
+                return true;
+            };
+            string label = MakeLabel("Run.T53C", data, "DATABASE_WRITE_FIELD 3,Used");
+            // The send hands the label to the run, which the timer opens.
+            Answering(() => { Assert.True(main.DownloadFile(label, main.Comms)); Invoke(main, "timerAutomate_Tick"); }, Popup(watch), stop);
+
+            Assert.Equal(new[] { "1", "1", "1" }, Column(data, "Used"));
+            Assert.Equal(3, printer.Received.Count(r => r.StartsWith("L ")));
+            Assert.True(Holds(printer.LastLabel, "Part A3"));
+            Assert.Contains(progress, p => p.StartsWith("Database printing. Current Record : "));
+            Assert.False(FormRunDatabase.DatabaseRunning);
+
+            // A table with no records ends the run at once.
+            printer.Received.Clear();
+            label = MakeLabel("Empty.T53C", MakeData("Empty.accdb"), "DATABASE_WRITE_FIELD 3,Used");
+            Answering(() => { main.DownloadFile(label, main.Comms); Invoke(main, "timerAutomate_Tick"); }, Popup(), stop);
+            Assert.DoesNotContain(printer.Received, r => r.StartsWith("L "));
         }
     }
 }
