@@ -290,6 +290,12 @@ namespace Tests
             Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "B9"), Popup());
             Assert.False(sent);
             Assert.Null(printer.LastLabel);
+
+            // So is a label whose data file has gone; the driver does not make an empty one.
+            string gone = MakeLabel("Gone.T53C", root + "Gone.accdb", "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
+            Answering(() => sent = main.DownloadFile(gone, main.Comms), Popup(), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A1"), Popup(), Popup());
+            Assert.False(sent || File.Exists(root + "Gone.accdb"));
+            Assert.Null(printer.LastLabel);
         }
 
         [Fact]
