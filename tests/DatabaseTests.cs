@@ -30,6 +30,7 @@ namespace Tests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root = Path.Combine(Path.GetTempPath(), "database-" + Guid.NewGuid().ToString("N")) + "/";
         private readonly string oldSettingPath = FormMain.SettingPath;
+        private readonly string oldAppPath = FormMain.AppPath;
         private readonly PrinterStandIn printer;
         private readonly FormMain main;
         private readonly string data;
@@ -58,6 +59,7 @@ namespace Tests
             main.Dispose();
             printer.Stop();
             FormMain.SettingPath = oldSettingPath;
+            FormMain.AppPath = oldAppPath;
             Directory.Delete(root, true);
         }
 
