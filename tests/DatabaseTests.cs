@@ -34,7 +34,8 @@ namespace Tests
         public DatabaseTests(FormMainFixture fixture)
         {
             this.fixture = fixture;
-            main = fixture.Main;
+            // Other tests start FormMains of their own, each taking FormMain.Form.
+            main = FormMain.Form = fixture.Main;
             Directory.CreateDirectory(root);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
