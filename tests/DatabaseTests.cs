@@ -17,41 +17,37 @@ namespace Tests
     /// <summary>
     /// Database printing through the running FormMain, DoAction and the Parser, on SQLite data
     /// files made here through the ODBC driver standing in for Access (stubs/odbc), with the
-    /// printer stand-in on a free loopback port. Each test runs on FormMain's UI thread; modal
-    /// dialogs are answered in turn by a timer.
+    /// printer stand-in on a free loopback port. Modal dialogs are answered in turn by a timer.
     /// </summary>
     [Collection("FormMain")]
     public class DatabaseTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root = Path.Combine(Path.GetTempPath(), "database-" + Guid.NewGuid().ToString("N")) + "/";
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
         private readonly PrinterStandIn printer;
         private readonly FormMain main;
         private readonly string data;
-        private readonly string[] oldLink;
 
-        public DatabaseTests(FormMainFixture fixture)
+        public DatabaseTests()
         {
-            this.fixture = fixture;
-            // Other tests start FormMains of their own, each taking FormMain.Form.
-            main = FormMain.Form = fixture.Main;
+            main = fixture.Main;
             Directory.CreateDirectory(root);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             printer = new PrinterStandIn(root + "printer", port).Start();
-            oldLink = fixture.Run(() => new[] { main.textBoxCurrentIP.Text, main.textBoxPort.Text, main.PCEnabled.ToString() });
-            fixture.Run(() => SetLink("127.0.0.1", port.ToString(), true));
+            SetLink("127.0.0.1", port.ToString(), true);
             data = MakeData("Parts.accdb", "A1", "A2", "A3");
         }
 
         public void Dispose()
         {
-            fixture.Run(() => SetLink(oldLink[0], oldLink[1], bool.Parse(oldLink[2])));
+            main.Comms.CloseTCPPort();
             printer.Stop();
             Directory.Delete(root, true);
+            fixture.Dispose();
         }
 
         private void SetLink(string ip, string port, bool enabled)
@@ -232,111 +228,102 @@ namespace Tests
         [Fact]
         public void ChoicesOnTheDatabasePageAreStoredWithTheLabel()
         {
-            fixture.Run(() =>
+            FormDesign design = new FormDesign();
+            Panel page = new Panel();
+            page.Controls.Add(new Panel());
+            XMLParsing.LoadXMLFile("Database.xml", page.Controls, true);
+            Control Find(string name) => All(page).First(c => c.Name == name);
+
+            Answering(() => Perform("#SELECT_DATABASE#", "0", Find("buttonSelectAccess")), OpenFile(data));
+            Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
+            ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
+            Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
+            Perform("#SELECT_TABLE#", "0", tables);
+            Assert.Equal(4, Find("panelFieldList").Controls.Count);
+
+            Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));
+            Assert.Equal(new[] { "Id", "Serial", "Name", "Used" }, FormDesign.databaseLink.selectedFieldsList);
+            Perform("#SELECT_NONE_FIELDS#", "0", Find("buttonNoFields"));
+            Assert.Empty(Find("panelSelectedFieldList").Controls);
+            foreach (string field in new[] { "Serial", "Name" })
             {
-                FormDesign design = new FormDesign();
-                Panel page = new Panel();
-                page.Controls.Add(new Panel());
-                XMLParsing.LoadXMLFile("Database.xml", page.Controls, true);
-                Control Find(string name) => All(page).First(c => c.Name == name);
+                Control button = Find("panelFieldList").Controls.Cast<Control>().First(b => b.Text == field);
+                button.GetType().GetMethod("OnMouseUp", Any).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            }
+            Perform("#SELECT_FILTER#", "1", Find("comboBoxFilter"));
+            Perform("#ENABLE_FILTER#", "0", Find("checkBoxEnableFilter"));
+            ((ZenvotiaComboBox)Find("comboBoxSelectionMode")).SelectedIndex = 0;
+            Perform("#SELECTION_MODE#", "0", Find("comboBoxSelectionMode"));
+            Answering(() => Perform("#DATABASE_LOGIN#", "0", Find("buttonDatabaseLogin")),
+                Close<FormLogin>(f => { f.textBoxUserName.Text = "operator"; f.textBoxPassword.Text = "secret"; }));
 
-                Answering(() => Perform("#SELECT_DATABASE#", "0", Find("buttonSelectAccess")), OpenFile(data));
-                Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
-                ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
-                Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
-                Perform("#SELECT_TABLE#", "0", tables);
-                Assert.Equal(4, Find("panelFieldList").Controls.Count);
-
-                Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));
-                Assert.Equal(new[] { "Id", "Serial", "Name", "Used" }, FormDesign.databaseLink.selectedFieldsList);
-                Perform("#SELECT_NONE_FIELDS#", "0", Find("buttonNoFields"));
-                Assert.Empty(Find("panelSelectedFieldList").Controls);
-                foreach (string field in new[] { "Serial", "Name" })
-                {
-                    Control button = Find("panelFieldList").Controls.Cast<Control>().First(b => b.Text == field);
-                    button.GetType().GetMethod("OnMouseUp", Any).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
-                }
-                Perform("#SELECT_FILTER#", "1", Find("comboBoxFilter"));
-                Perform("#ENABLE_FILTER#", "0", Find("checkBoxEnableFilter"));
-                ((ZenvotiaComboBox)Find("comboBoxSelectionMode")).SelectedIndex = 0;
-                Perform("#SELECTION_MODE#", "0", Find("comboBoxSelectionMode"));
-                Answering(() => Perform("#DATABASE_LOGIN#", "0", Find("buttonDatabaseLogin")),
-                    Close<FormLogin>(f => { f.textBoxUserName.Text = "operator"; f.textBoxPassword.Text = "secret"; }));
-
-                Assert.True(design.Design1.Label.SaveLabel(root + "Db.T53C", "Db.T53C", true));
-                new FormDesign();
-                Assert.Equal(string.Empty, FormDesign.databaseLink.table);
-                Assert.True(new FormDesign().Design1.Label.LoadLabel(root + "Db.T53C"));
-                DatabaseConnection link = FormDesign.databaseLink;
-                Assert.Equal(new object[] { data, "Parts", "1", true, true, "operator", "secret" },
-                    new object[] { link.location, link.table, link.filterField, link.filterEnabled, link.selectedOrAllFields, link.username, link.password });
-                Assert.Equal(new[] { "Serial", "Name" }, link.selectedFieldsList);
-            });
+            Assert.True(design.Design1.Label.SaveLabel(root + "Db.T53C", "Db.T53C", true));
+            new FormDesign();
+            Assert.Equal(string.Empty, FormDesign.databaseLink.table);
+            Assert.True(new FormDesign().Design1.Label.LoadLabel(root + "Db.T53C"));
+            DatabaseConnection link = FormDesign.databaseLink;
+            Assert.Equal(new object[] { data, "Parts", "1", true, true, "operator", "secret" },
+                new object[] { link.location, link.table, link.filterField, link.filterEnabled, link.selectedOrAllFields, link.username, link.password });
+            Assert.Equal(new[] { "Serial", "Name" }, link.selectedFieldsList);
         }
         [Fact]
         public void SendingALabelFillsItsDatabaseFieldsFromTheRecordTheOperatorPicks()
         {
-            fixture.Run(() =>
-            {
-                bool sent = false;
-                string filtered = MakeLabel("Filter.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
-                Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A2"));
-                Assert.True(sent);
-                Assert.True(Holds(printer.LastLabel, "A2") && Holds(printer.LastLabel, "Part A2"));
+            bool sent = false;
+            string filtered = MakeLabel("Filter.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
+            Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A2"));
+            Assert.True(sent);
+            Assert.True(Holds(printer.LastLabel, "A2") && Holds(printer.LastLabel, "Part A2"));
 
-                // Without the filter every record is offered in FormTable.
-                string picked = MakeLabel("Pick.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED FALSE");
-                Answering(() => sent = main.DownloadFile(picked, main.Comms),
-                    Close<FormTable>(t => { Assert.Equal(3, t.dataGridView1.Rows.Count); t.dataGridView1.ClearSelection(); t.dataGridView1.Rows[2].Selected = true; }));
-                Assert.True(sent);
-                Assert.True(Holds(printer.LastLabel, "Part A3"));
+            // Without the filter every record is offered in FormTable.
+            string picked = MakeLabel("Pick.T53C", data, "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED FALSE");
+            Answering(() => sent = main.DownloadFile(picked, main.Comms),
+                Close<FormTable>(t => { Assert.Equal(3, t.dataGridView1.Rows.Count); t.dataGridView1.ClearSelection(); t.dataGridView1.Rows[2].Selected = true; }));
+            Assert.True(sent);
+            Assert.True(Holds(printer.LastLabel, "Part A3"));
 
-                // A value no record holds is refused with a message, and nothing goes out.
-                printer.LastLabel = null;
-                Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "B9"), Popup());
-                Assert.False(sent);
-                Assert.Null(printer.LastLabel);
+            // A value no record holds is refused with a message, and nothing goes out.
+            printer.LastLabel = null;
+            Answering(() => sent = main.DownloadFile(filtered, main.Comms), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "B9"), Popup());
+            Assert.False(sent);
+            Assert.Null(printer.LastLabel);
 
-                // So is a label whose data file has gone; the driver does not make an empty one.
-                string gone = MakeLabel("Gone.T53C", root + "Gone.accdb", "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
-                Answering(() => sent = main.DownloadFile(gone, main.Comms), Popup(), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A1"), Popup(), Popup());
-                Assert.False(sent || File.Exists(root + "Gone.accdb"));
-                Assert.Null(printer.LastLabel);
-            });
+            // So is a label whose data file has gone; the driver does not make an empty one.
+            string gone = MakeLabel("Gone.T53C", root + "Gone.accdb", "DATABASE_FILTER 1", "DATABASE_FILTER_ENABLED TRUE");
+            Answering(() => sent = main.DownloadFile(gone, main.Comms), Popup(), Close<FormKeyboard>(k => k.textBoxUserEntry.Text = "A1"), Popup(), Popup());
+            Assert.False(sent || File.Exists(root + "Gone.accdb"));
+            Assert.Null(printer.LastLabel);
         }
 
         [Fact]
         public void AnAutomatedRunSendsEveryRecordInTurnAndStopsOnStop()
         {
-            fixture.Run(() =>
+            List<string> progress = new List<string>();
+            Action<Form> watch = dialog => progress.Add(All(dialog).First(c => c.Name == "labelAuto").Text);
+            Func<Form, bool> stop = dialog =>
             {
-                List<string> progress = new List<string>();
-                Action<Form> watch = dialog => progress.Add(All(dialog).First(c => c.Name == "labelAuto").Text);
-                Func<Form, bool> stop = dialog =>
+                if (All(dialog).First(c => c.Name == "labelAuto").Text != "Database printing completed")
                 {
-                    if (All(dialog).First(c => c.Name == "labelAuto").Text != "Database printing completed")
-                    {
-                        return false;
-                    }
-                    All(dialog).OfType<Button>().First(b => b.Text == "Stop").PerformClick();
-                    return true;
-                };
-                string label = MakeLabel("Run.T53C", data, "DATABASE_WRITE_FIELD 3,Used");
-                // The send hands the label to the run, which the timer opens.
-                Answering(() => { Assert.True(main.DownloadFile(label, main.Comms)); Invoke(main, "timerAutomate_Tick"); }, Popup(watch), stop);
+                    return false;
+                }
+                All(dialog).OfType<Button>().First(b => b.Text == "Stop").PerformClick();
+                return true;
+            };
+            string label = MakeLabel("Run.T53C", data, "DATABASE_WRITE_FIELD 3,Used");
+            // The send hands the label to the run, which the timer opens.
+            Answering(() => { Assert.True(main.DownloadFile(label, main.Comms)); Invoke(main, "timerAutomate_Tick"); }, Popup(watch), stop);
 
-                Assert.Equal(new[] { "1", "1", "1" }, Column(data, "Used"));
-                Assert.Equal(3, printer.Received.Count(r => r.StartsWith("L ")));
-                Assert.True(Holds(printer.LastLabel, "Part A3"));
-                Assert.Contains(progress, p => p.StartsWith("Database printing. Current Record : "));
-                Assert.False(FormRunDatabase.DatabaseRunning);
+            Assert.Equal(new[] { "1", "1", "1" }, Column(data, "Used"));
+            Assert.Equal(3, printer.Received.Count(r => r.StartsWith("L ")));
+            Assert.True(Holds(printer.LastLabel, "Part A3"));
+            Assert.Contains(progress, p => p.StartsWith("Database printing. Current Record : "));
+            Assert.False(FormRunDatabase.DatabaseRunning);
 
-                // A table with no records ends the run at once.
-                printer.Received.Clear();
-                label = MakeLabel("Empty.T53C", MakeData("Empty.accdb"), "DATABASE_WRITE_FIELD 3,Used");
-                Answering(() => { main.DownloadFile(label, main.Comms); Invoke(main, "timerAutomate_Tick"); }, Popup(), stop);
-                Assert.DoesNotContain(printer.Received, r => r.StartsWith("L "));
-            });
+            // A table with no records ends the run at once.
+            printer.Received.Clear();
+            label = MakeLabel("Empty.T53C", MakeData("Empty.accdb"), "DATABASE_WRITE_FIELD 3,Used");
+            Answering(() => { main.DownloadFile(label, main.Comms); Invoke(main, "timerAutomate_Tick"); }, Popup(), stop);
+            Assert.DoesNotContain(printer.Received, r => r.StartsWith("L "));
         }
     }
 }
