@@ -394,7 +394,7 @@ namespace TortaVan
 						writer.Write("LABEL_DPM " + labelDPM.ToString() + "\r\n");
 						if (dualLabel)
 						{
-							writer.Write("DUAL_LABEL");
+							writer.Write("DUAL_LABEL\r\n");
 						}
 						writer.Write("SET_PRINT_QUANTITY " + PrintQuantity.ToString() + "\r\n");
 						// Speed is stored times 100, so 10 is saved as 1000, and LoadLabel divides
@@ -748,7 +748,11 @@ namespace TortaVan
 									{
 										LabelHeight = Convert.ToDouble(text) / 10;
 									}
-									else if (label.StartsWith("SET_QUANTITY"))
+									else if (label.StartsWith("DUAL_LABEL"))
+									{
+										dualLabel = true;
+									}
+									else if (label.StartsWith("SET_PRINT_QUANTITY"))
 									{
 										PrintQuantity = Convert.ToInt32(text);
 									}
@@ -975,7 +979,7 @@ namespace TortaVan
 							}
 							else if (variable == "BEARER_WIDTH")
 							{
-								newShape.BearerBarWidth = Convert.ToInt32(current);
+								newShape.BearerBarWidth = Convert.ToDouble(current);
 							}
 							else if (variable == "ALIGNMENT")
 							{

@@ -121,6 +121,15 @@ namespace TortaVan
 			this.y = Math.Round(newY * 2.0) / 2.0;
 		}
 
+		/// <summary>
+		/// A copy of the field for the designer's undo. The bitmap data arrays are shared, as they
+		/// are replaced, never changed in place.
+		/// </summary>
+		public LabelShape Clone()
+		{
+			return (LabelShape)this.MemberwiseClone();
+		}
+
 		private double x;
 
 		private double y;
