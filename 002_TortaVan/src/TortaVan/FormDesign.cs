@@ -245,7 +245,7 @@ namespace TortaVan
             string fileName = name;
             if (Path.GetFileName(name) == name)
                 fileName = Path.Combine(FormMain.Form.TheSettings.LabelsDirectory, name + Defs.LabelExtension(FormMain.HeadModel));
-            if (!Design1.Label.SaveLabel(fileName, Path.GetFileNameWithoutExtension(fileName), true))
+            if (!Design1.Label.SaveLabel(fileName, Path.GetFileNameWithoutExtension(fileName.Replace('\\', Path.DirectorySeparatorChar)), true))
                 return false;
             LabelPath = fileName;
             Text = "Label design - " + Design1.Label.LabelTitle;
