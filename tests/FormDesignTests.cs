@@ -21,34 +21,45 @@ namespace Tests
     [Collection("FormMain")]
     public class FormDesignTests : IDisposable
     {
-        private readonly string root = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N"));
-        private readonly FormMain main;
-        private readonly string labels;
+        private readonly string root = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly FormMainFixture fixture;
+        private readonly string headModel;
+        private readonly string labelsDirectory;
         private int messageBoxes;
         /// <summary>The questions the keyboard popups asked.</summary>
         private readonly List<string> prompts = new List<string>();
 
-        public FormDesignTests()
+        private FormMain main
         {
-            FormMain.SettingPath = Path.Combine(root, "settings") + Path.DirectorySeparatorChar;
+            get { return fixture.Main; }
+        }
+
+        /// <summary>
+        /// The run's FormMain, on its UI thread, designs X54 labels into a folder of this test.
+        /// </summary>
+        public FormDesignTests(FormMainFixture fixture)
+        {
+            this.fixture = fixture;
+            Directory.CreateDirectory(root);
+            headModel = FormMain.HeadModel;
             FormMain.HeadModel = "X54";
-            XMLParsing.CheckBoxTypeCount = 0;
-            main = new FormMain();
-            main.Show();
-            for (int waited = 0; main.starting && waited < 8000; waited += 10)
+            labelsDirectory = main.TheSettings.LabelsDirectory;
+            fixture.Run(() =>
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            main.TheSettings.LabelDesignSize = 100;
-            labels = main.TheSettings.LabelsDirectory;
+                main.TheSettings.LabelsDirectory = root;
+                main.TheSettings.LabelDesignSize = 100;
+            });
         }
 
         public void Dispose()
         {
-            if (main.CurrentFormDesign != null)
-                main.CurrentFormDesign.Close();
-            main.Dispose();
+            fixture.Run(() =>
+            {
+                if (main.CurrentFormDesign != null)
+                    main.CurrentFormDesign.Close();
+                main.TheSettings.LabelsDirectory = labelsDirectory;
+            });
+            FormMain.HeadModel = headModel;
             Directory.Delete(root, true);
         }
 
@@ -75,23 +86,27 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    // Each form once, answered outside the tick, as filling a popup may open a
-                    // message box that needs the timer again.
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
                     {
-                        form.BeginInvoke(new Action(() =>
+                        if (form is FormKeyboard)
                         {
-                            if (form is FormKeyboard)
+                            prompts.Add(((FormKeyboard)form).labelUserPrompt.Text);
+                            ((FormKeyboard)form).textBoxUserEntry.Text = texts.Dequeue();
+                        }
+                        else if (form.GetType().Name == "MessageBoxForm")
+                            messageBoxes++;
+                        else if (answer != null)
+                        {
+                            // Filled outside the tick, as filling may open a message box that
+                            // needs the timer again.
+                            form.BeginInvoke(new Action(() =>
                             {
-                                prompts.Add(((FormKeyboard)form).labelUserPrompt.Text);
-                                ((FormKeyboard)form).textBoxUserEntry.Text = texts.Dequeue();
-                            }
-                            else if (form.GetType().Name == "MessageBoxForm")
-                                messageBoxes++;
-                            else if (answer != null)
                                 answer(form);
-                            form.DialogResult = DialogResult.OK;
-                        }));
+                                form.DialogResult = DialogResult.OK;
+                            }));
+                            continue;
+                        }
+                        form.DialogResult = DialogResult.OK;
                     }
                 };
                 timer.Start();
@@ -155,114 +170,130 @@ namespace Tests
         [Fact]
         public void CreateLabel_TextAndEveryVariable_SavedIntoLabelsFolder()
         {
-            Call(main, "buttonCreateLabel_Click");
-            Create("Text", "#FIELD_TEXT#1", "Hello");
-            Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#1", "Lot number", "#FIELD_TEXT#2", "A1", "#FIELD_TEXT#3", "6");
-            Create("Date", "#FIELD_NAME#", "Best", "#FIELD_TEXT#2", "30", "#FIELD_TEXT#3", "Days to best before");
-            Create("Time", "#FIELD_NAME#", "Clock");
-            Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
-            Create("Shiftcode", "#FIELD_NAME#", "Shift");
-            Create("ID", "#FIELD_NAME#", "Machine");
-            Create("Sharedcounter", "#FIELD_NAME#", "Shared");
-            Create("Textfield", "+", "Lot", "+", "Count");
-            Create("Barcodefield", "#FIELD_TEXT#2", "5", "+", "Lot");
-            Answering(null, () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesignSave")).PerformClick(), "Job1");
+            fixture.Run(() =>
+            {
+                Call(main, "buttonCreateLabel_Click");
+                Create("Text", "#FIELD_TEXT#1", "Hello");
+                Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#1", "Lot number", "#FIELD_TEXT#2", "A1", "#FIELD_TEXT#3", "6");
+                Create("Date", "#FIELD_NAME#", "Best", "#FIELD_TEXT#2", "30", "#FIELD_TEXT#3", "Days to best before");
+                Create("Time", "#FIELD_NAME#", "Clock");
+                Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
+                Create("Shiftcode", "#FIELD_NAME#", "Shift");
+                Create("ID", "#FIELD_NAME#", "Machine");
+                Create("Sharedcounter", "#FIELD_NAME#", "Shared");
+                Create("Textfield", "+", "Lot", "+", "Count");
+                Create("Barcodefield", "#FIELD_TEXT#2", "5", "+", "Lot");
+                Answering(null, () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesignSave")).PerformClick(), "Job1");
 
-            LabelDesign label = Reload(Path.Combine(labels, "Job1.X54"));
-            Assert.Equal(new[] { "Lot", "Best", "Clock", "Count", "Shift", "Machine", "Shared" }, label.Fields.Where(f => f.Variable).Select(f => f.Name));
-            Assert.Equal("@VARIABLE_TEXT@Lot number\u001bA1\v\v\v\v", label.FindVariableShape("Lot").Text);
-            Assert.Equal("@DATE_TIME@dd/MM/yy@ADVANCE_DAYS_USER@0030\u001b@ADVANCE_PROMPT@Days to best before\u001b", label.FindVariableShape("Best").Text);
-            Assert.Equal("@COUNTER@\u001b0000005\u001b100\u001b1\u001b1\u001b5\u001bNext number", label.FindVariableShape("Count").Text);
-            LabelShape[] drawn = label.Fields.Where(f => !f.Variable).ToArray();
-            Assert.Equal(new[] { "Hello", "@VARIABLE@Lot\u001b@VARIABLE@Count\u001b", "@VARIABLE@Lot\u001b" }, drawn.Select(f => f.Text));
-            Assert.True(drawn[0].UncompressedData.Length > 0 && drawn[0].RW > 0);
-            Assert.True(drawn[1].Internal);
-            Assert.Equal("QRCODE", drawn[2].BarType);
+                LabelDesign label = Reload(Path.Combine(root, "Job1.X54"));
+                Assert.Equal(new[] { "Lot", "Best", "Clock", "Count", "Shift", "Machine", "Shared" }, label.Fields.Where(f => f.Variable).Select(f => f.Name));
+                Assert.Equal("@VARIABLE_TEXT@Lot number\u001bA1\v\v\v\v", label.FindVariableShape("Lot").Text);
+                Assert.Equal("@DATE_TIME@dd/MM/yy@ADVANCE_DAYS_USER@0030\u001b@ADVANCE_PROMPT@Days to best before\u001b", label.FindVariableShape("Best").Text);
+                Assert.Equal("@COUNTER@\u001b0000005\u001b100\u001b1\u001b1\u001b5\u001bNext number", label.FindVariableShape("Count").Text);
+                LabelShape[] drawn = label.Fields.Where(f => !f.Variable).ToArray();
+                Assert.Equal(new[] { "Hello", "@VARIABLE@Lot\u001b@VARIABLE@Count\u001b", "@VARIABLE@Lot\u001b" }, drawn.Select(f => f.Text));
+                Assert.True(drawn[0].UncompressedData.Length > 0 && drawn[0].RW > 0);
+                Assert.True(drawn[1].Internal);
+                Assert.Equal("QRCODE", drawn[2].BarType);
+            });
         }
 
         [Fact]
         public void EditLabel_FromExplorer_TreeChangesAndUndoKeptAfterSave()
         {
-            Call(main, "buttonCreateLabel_Click");
-            Create("Text", "#FIELD_TEXT#1", "Hello");
-            Assert.True(main.CurrentFormDesign.SaveLabel("Job2"));
-            main.CurrentFormDesign.Close();
+            fixture.Run(() =>
+            {
+                Call(main, "buttonCreateLabel_Click");
+                Create("Text", "#FIELD_TEXT#1", "Hello");
+                Assert.True(main.CurrentFormDesign.SaveLabel("Job2"));
+                main.CurrentFormDesign.Close();
 
-            // The operator picks the label in the Explorer's list of the labels folder.
-            ZenvotiaFile explorer = Field<ZenvotiaFile>("localLabel");
-            explorer.PopulateTreeView(labels);
-            explorer.TheFile = "Job2.X54";
-            main.EditSelectedLabel();
-            int before = main.CurrentFormDesign.Design1.Label.Fields[0].RW;
-            EditRow(0, "Text", "World");
-            EditRow(0, "Size", "40");
-            EditRow(0, "X", "12.5");
-            EditRow(0, "Y", "3");
-            EditRow(0, "Bold", null);
-            EditRow(0, "Italic", null);
-            EditRow(0, "Underline", null);
-            EditRow(0, "Angle", null);
-            Assert.Equal(90, main.CurrentFormDesign.Design1.Label.Fields[0].Rotation);
-            Assert.True(main.CurrentFormDesign.Design1.Undo());
-            Call(main.CurrentFormDesign, "buttonSave_Click");
+                // The operator picks the label in the Explorer's list of the labels folder.
+                ZenvotiaFile explorer = Field<ZenvotiaFile>("localLabel");
+                string explorerRoot = explorer.Root;
+                explorer.Root = root;
+                explorer.PopulateTreeView(root);
+                explorer.TheFile = "Job2.X54";
+                main.EditSelectedLabel();
+                int before = main.CurrentFormDesign.Design1.Label.Fields[0].RW;
+                EditRow(0, "Text", "World");
+                EditRow(0, "Size", "40");
+                EditRow(0, "X", "12.5");
+                EditRow(0, "Y", "3");
+                EditRow(0, "Bold", null);
+                EditRow(0, "Italic", null);
+                EditRow(0, "Underline", null);
+                EditRow(0, "Angle", null);
+                Assert.Equal(90, main.CurrentFormDesign.Design1.Label.Fields[0].Rotation);
+                Assert.True(main.CurrentFormDesign.Design1.Undo());
+                Call(main.CurrentFormDesign, "buttonSave_Click");
 
-            main.EditSelectedLabel();
-            LabelShape text = main.CurrentFormDesign.Design1.Label.Fields.Single();
-            Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L },
-                new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation });
-            Assert.NotEqual(before, text.RW);
+                main.EditSelectedLabel();
+                LabelShape text = main.CurrentFormDesign.Design1.Label.Fields.Single();
+                Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L },
+                    new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation });
+                Assert.NotEqual(before, text.RW);
+                explorer.Root = explorerRoot;
+            });
         }
 
         [Fact]
         public void SavedLabel_SentThroughDownloadFile_AsksForItsVariablesAndArrivesWhole()
         {
-            Call(main, "buttonCreateLabel_Click");
-            Create("Text", "#FIELD_TEXT#1", "Hello");
-            Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#1", "Lot number", "#FIELD_TEXT#2", "A1", "#FIELD_TEXT#3", "6");
-            Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
-            Create("Textfield", "+", "Lot", "+", "Count");
-            Assert.True(main.CurrentFormDesign.SaveLabel("Job3"));
-            string fileName = main.CurrentFormDesign.LabelPath;
-
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            PrinterStandIn printer = new PrinterStandIn(Path.Combine(root, "printer"), port).Start();
-            try
+            fixture.Run(() =>
             {
-                main.textBoxPort.Text = port.ToString();
-                Settings.RemotePrinter favourite = new Settings.RemotePrinter("Line 1", "127.0.0.1", "", true, true);
-                main.TheSettings.RemotePrinters.Add(favourite);
-                Answering(null, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(main.AddNetworkButton(favourite), new object[] { EventArgs.Empty }));
-                bool sent = false;
-                Answering(null, () => sent = main.DownloadFile(fileName, main.Comms), "B22", "42");
+                Call(main, "buttonCreateLabel_Click");
+                Create("Text", "#FIELD_TEXT#1", "Hello");
+                Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#1", "Lot number", "#FIELD_TEXT#2", "A1", "#FIELD_TEXT#3", "6");
+                Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
+                Create("Textfield", "+", "Lot", "+", "Count");
+                Assert.True(main.CurrentFormDesign.SaveLabel("Job3"));
+                string fileName = main.CurrentFormDesign.LabelPath;
 
-                Assert.True(sent);
-                Assert.Equal("Lot number", prompts[0]);
-                Assert.StartsWith("Next number", prompts[1]);
-                // The answers are written into the label, and the printer gets the file whole.
-                Assert.Equal(File.ReadAllBytes(fileName), printer.LastLabel);
-                string received = Encoding.GetEncoding(28591).GetString(printer.LastLabel);
-                Assert.Contains(Encoding.GetEncoding(28591).GetString(Encoding.Unicode.GetBytes("Lot number\u001bB22\v\v\v")), received);
-                Assert.Contains(Encoding.GetEncoding(28591).GetString(Encoding.Unicode.GetBytes("@COUNTER@\u001b0000042\u001b100")), received);
-            }
-            finally
-            {
-                printer.Stop();
-            }
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                PrinterStandIn printer = new PrinterStandIn(Path.Combine(root, "printer"), port).Start();
+                string usedPort = main.textBoxPort.Text;
+                try
+                {
+                    main.textBoxPort.Text = port.ToString();
+                    ZenvotiaButton standIn = new ZenvotiaButton { Tag = new Settings.RemotePrinter("Stand-in", "127.0.0.1", "", true, true) };
+                    typeof(FormMain).GetMethod("networkButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { standIn, EventArgs.Empty });
+                    bool sent = false;
+                    Answering(null, () => sent = main.DownloadFile(fileName, main.Comms), "B22", "42");
+
+                    Assert.True(sent);
+                    Assert.Equal("Lot number", prompts[0]);
+                    Assert.StartsWith("Next number", prompts[1]);
+                    // The answers are written into the label, and the printer gets the file whole.
+                    Assert.Equal(File.ReadAllBytes(fileName), printer.LastLabel);
+                    string received = Encoding.GetEncoding(28591).GetString(printer.LastLabel);
+                    Assert.Contains(Encoding.GetEncoding(28591).GetString(Encoding.Unicode.GetBytes("Lot number\u001bB22\v\v\v")), received);
+                    Assert.Contains(Encoding.GetEncoding(28591).GetString(Encoding.Unicode.GetBytes("@COUNTER@\u001b0000042\u001b100")), received);
+                }
+                finally
+                {
+                    Call(main, "buttonDisconnect_Click");
+                    main.textBoxPort.Text = usedPort;
+                    printer.Stop();
+                }
+            });
         }
 
         [Fact]
         public void DuplicateVariableName_Refused()
         {
-            Call(main, "buttonCreateLabel_Click");
-            Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#2", "A1");
-            Create("Counter", "#FIELD_NAME#", " Lot ");
+            fixture.Run(() =>
+            {
+                Call(main, "buttonCreateLabel_Click");
+                Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#2", "A1");
+                Create("Counter", "#FIELD_NAME#", " Lot ");
 
-            Assert.Equal("@VARIABLE_TEXT@\u001bA1", main.CurrentFormDesign.Design1.Label.Fields.Single().Text);
-            Assert.True(messageBoxes > 0);
+                Assert.Equal("@VARIABLE_TEXT@\u001bA1", main.CurrentFormDesign.Design1.Label.Fields.Single().Text);
+                Assert.True(messageBoxes > 0);
+            });
         }
 
         [Theory]
@@ -270,11 +301,14 @@ namespace Tests
         [InlineData("231")]
         public void FontSizeOutsideLabelLimits_Kept(string size)
         {
-            Call(main, "buttonCreateLabel_Click");
-            Create("Text", "#FIELD_TEXT#1", "Hello");
-            EditRow(0, "Size", size);
+            fixture.Run(() =>
+            {
+                Call(main, "buttonCreateLabel_Click");
+                Create("Text", "#FIELD_TEXT#1", "Hello");
+                EditRow(0, "Size", size);
 
-            Assert.Equal(30, main.CurrentFormDesign.Design1.Label.Fields[0].FontSize);
+                Assert.Equal(30, main.CurrentFormDesign.Design1.Label.Fields[0].FontSize);
+            });
         }
     }
 }
