@@ -51,36 +51,5 @@ namespace TortaVan
         private void timerAlterLabelParameters_Tick(object sender, EventArgs e)
         {
         }
-
-        // Issue 9: label designer
-
-        public ZenvotiaPanel VariablePanelDestination;
-        public ZenvotiaPanel VariablePanelSource;
-        public Label VariablePreviewDestination;
-        public List<LabelShape> SelectedVariables;
-
-        public void PopulateVariablePanel(EventHandler buttonClick, ZenvotiaPanel thePanel, List<LabelShape> theShapes)
-        {
-        }
-
-        public void buttonPanelAddVariable_Click(object sender, EventArgs e)
-        {
-        }
-
-        public void buttonPanelDeleteVariable_Click(object sender, EventArgs e)
-        {
-        }
-
-        public void buttonPanelEditVariable_Click(object sender, EventArgs e)
-        {
-        }
-
-        public void buttonPanelRemoveVariable_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCreateLabel_Click(object sender, EventArgs e)
-        {
-        }
     }
 }
