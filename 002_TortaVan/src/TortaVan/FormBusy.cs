@@ -13,7 +13,7 @@ namespace TortaVan
 
             // The form takes the image's size and is centred on the primary screen. When useTimer
             // is true it closes itself after 3000 ms.
-            pictureBoxImage.Image = new Bitmap(fileName); 
+            pictureBoxImage.Image = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName)));
             Height = pictureBoxImage.Image.Height;
             Width = pictureBoxImage.Image.Width;
             Left = (Screen.PrimaryScreen.Bounds.Width - Width) / 2;

@@ -65,6 +65,9 @@ namespace CustomComboBoxPreview.Custom_Controls
         public CustomComboBox()
         {
             InitializeComponent();
+            // The select button covers the control, so its presses are raised as the control's.
+            btnSelect.MouseDown += (sender, e) => OnMouseDown(e);
+            btnSelect.MouseUp += (sender, e) => OnMouseUp(e);
         }
         #endregion
 
