@@ -22,6 +22,10 @@ namespace CustomComboBoxPreview.Custom_Controls
             {
                 toolStripControlHost.Dispose();
             }
+            if (disposing && (lastDropDown != null))
+            {
+                lastDropDown.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -38,6 +38,11 @@ namespace CustomComboBoxPreview.Custom_Controls
         private ToolStripDropDown toolStripDropDown;
 
         /// <summary>
+        /// ToolStripDropDown. The drop-down closed last, disposed once the next one is shown.
+        /// </summary>
+        private ToolStripDropDown lastDropDown;
+
+        /// <summary>
         /// ToolStripControlHost. Represents the dropdown container inside the dropdown menu.
         /// </summary>
         private ToolStripControlHost toolStripControlHost;
@@ -585,6 +590,13 @@ namespace CustomComboBoxPreview.Custom_Controls
                 }
 
             }
+            // Mono keeps its keyboard capture on a closed drop-down until the next click, which
+            // would reach a disposed one; the new drop-down holds the capture now.
+            if (lastDropDown != null && toolStripDropDown.Visible)
+            {
+                lastDropDown.Dispose();
+                lastDropDown = null;
+            }
             // Counted even when no list was shown. In font-family mode, any value above zero makes
             // the next click reuse the existing list.
             _DroppedDownTimes++;
@@ -596,7 +608,7 @@ namespace CustomComboBoxPreview.Custom_Controls
 
         /// <summary>
         /// Event handler for the toolStripDropDown Closed event: the closed drop-down is disposed
-        /// once its events have finished, with its host and list unless the list is kept for reuse.
+        /// once the next one is shown, with its host and list unless the list is kept for reuse.
         /// </summary>
         /// <param name="sender">Standard .NET Event Procedure Arguments</param>
         /// <param name="e">Standard .NET Event Procedure Arguments</param>
@@ -609,7 +621,7 @@ namespace CustomComboBoxPreview.Custom_Controls
                 {
                     closedDropDown.Items.Remove(toolStripControlHost);
                 }
-                closedDropDown.Dispose();
+                lastDropDown = closedDropDown;
             });
         }
         #endregion
