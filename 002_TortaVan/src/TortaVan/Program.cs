@@ -21,7 +21,7 @@ namespace TortaVan
         {
             Process current = Process.GetCurrentProcess();
             Process runningProcess = (from process in Process.GetProcesses()
-                                      where process.Id != current.Id &&
+                                      where process.Id != current.Id && !process.HasExited &&
                                       process.ProcessName.Equals(current.ProcessName, StringComparison.Ordinal)
                                       select process).FirstOrDefault();
             if (runningProcess != null)
