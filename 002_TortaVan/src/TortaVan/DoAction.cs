@@ -605,7 +605,8 @@ namespace TortaVan
 
                 FormMain.Form.Comms.WriteMessage("READ_LABEL_SOURCE");
 
-                if (FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout))
+                // An ERROR reply (no label loaded) is shown by DataLayer and holds no label.
+                if (FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout) && !FormMain.Form.Comms.MessageString.StartsWith("ERROR:"))
                 {
                     // The name is HeadModel_MachineID_ddMMyyyy-HHmm_Title plus the model's
                     // extension. Printer-supplied parts are passed through ToFileNamePart so they

@@ -1,0 +1,398 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using TortaVan;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The XML screens on the shared FormMain: the shipped layout files built by XMLParsing, their
+    /// controls pressed through the dyn* handlers, each result read back from a printer stand-in of
+    /// the test's own.
+    /// </summary>
+    [Collection("FormMain")]
+    public class FormMainScreensTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly FormMainFixture fixture;
+        private readonly FormMain main;
+        private readonly string pc;
+        private readonly Stubs.PrinterStandIn printer;
+
+        public FormMainScreensTests(FormMainFixture fixture)
+        {
+            this.fixture = fixture;
+            main = fixture.Main;
+            pc = fixture.SettingDir + "Screens" + Guid.NewGuid().ToString("N") + Path.DirectorySeparatorChar;
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            printer = new Stubs.PrinterStandIn(pc + "Printer", port).Start();
+            fixture.Run(() =>
+            {
+                main.Comms.CloseTCPPort();
+                main.textBoxCurrentIP.Text = "127.0.0.1";
+                main.textBoxPort.Text = port.ToString();
+                main.PCEnabled = true;
+                FormMain.HeadModel = "T53C";
+                FormMain.HeadType = "THERMAL";
+                FormMain.TXModuleType = "TX53";
+                foreach (string folder in new[] { "Labels", "Test Labels", "Backups", "Reports", "Upgrades" })
+                {
+                    Directory.CreateDirectory(pc + folder);
+                }
+                main.TheSettings.LabelsDirectory = pc + "Labels";
+                main.TheSettings.TestLabelsDirectory = pc + "Test Labels" + Path.DirectorySeparatorChar;
+                main.TheSettings.BackupDirectory = pc + "Backups" + Path.DirectorySeparatorChar;
+                main.TheSettings.ReportDirectory = pc + "Reports" + Path.DirectorySeparatorChar;
+                main.TheSettings.UpgradeDirectory = pc + "Upgrades";
+            });
+        }
+
+        public void Dispose()
+        {
+            fixture.Run(() => main.DisablePCInterface());
+            printer.Stop();
+        }
+
+        private T Get<T>(string field)
+        {
+            return (T)typeof(FormMain).GetField(field, Any).GetValue(main);
+        }
+
+        /// <summary>
+        /// Shows a centre page, as the menu does (it is built when selected), and reads it.
+        /// </summary>
+        private TabPage Show(string pageName)
+        {
+            TabPage page = Get<TabPage>(pageName);
+            fixture.Run(() =>
+            {
+                main.tabControlCentrePages.SelectedIndex = 0;
+                main.tabControlCentrePages.SelectedTab = page;
+                main.UpdatePage(page.Controls);
+            });
+            return page;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs the action on the window's thread and answers each popup it opens, newest first:
+        /// a string is typed on the keyboard and OK pressed, a DialogResult closes the popup, an
+        /// action is run on it. Returns what each popup showed.
+        /// </summary>
+        private List<string> Act(Action action, params object[] answers)
+        {
+            List<string> shown = new List<string>();
+            List<Form> closed = new List<Form>();
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            main.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    done.Set();
+                }
+            }));
+            foreach (object answer in answers)
+            {
+                Form popup = null;
+                for (int wait = 0; popup == null && wait < 300; wait++)
+                {
+                    Thread.Sleep(50);
+                    popup = fixture.Run(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != main && f.Modal && f.Visible && !closed.Contains(f)
+                        && (f is FormKeyboard || !(answer is string))));
+                }
+                Assert.NotNull(popup);
+                fixture.Run(() =>
+                {
+                    FieldInfo text = popup.GetType().GetField("msgbox_text", Any);
+                    shown.Add(text != null ? (string)text.GetValue(popup) : string.Join("|", popup.Controls.Cast<Control>().Select(c => c.Text)));
+                    if (answer is Action<Form>)
+                    {
+                        ((Action<Form>)answer)(popup);
+                        return;
+                    }
+                    if (answer is string)
+                    {
+                        ((FormKeyboard)popup).textBoxUserEntry.Text = (string)answer;
+                    }
+                    closed.Add(popup);
+                    popup.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
+                });
+            }
+            Assert.True(done.Wait(20000), "a popup is left open");
+            return shown;
+        }
+
+        private static void Click(Control theControl)
+        {
+            typeof(Control).GetMethod("OnClick", Any).Invoke(theControl, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The operator presses a combo box and picks an item.
+        /// </summary>
+        private static void Choose(ZenvotiaComboBox combo, int index)
+        {
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(combo, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            combo.SelectedIndex = index;
+        }
+
+        private string Read(string key)
+        {
+            string value;
+            return printer.Values.TryGetValue(key, out value) ? value : null;
+        }
+
+        [Fact]
+        public void SettingsPagesShowPrinterValuesAndWriteChanges()
+        {
+            printer.Values["SPEED"] = "12";
+            printer.Values["ACTIVE_PRINTHEAD"] = "1";
+            TabPage print = Show("tabPagePrint");
+            ZenvotiaUpDown speed = Find<ZenvotiaUpDown>(print, "upDownSpeed");
+            Assert.Equal(12, speed.Value);
+            fixture.Run(() => typeof(EvraVex.PlusMinus.NumericPlusMinus).GetMethod("buttonPlus_MouseUp", Any).Invoke(speed, new object[] { speed, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }));
+            Assert.Equal("13", Read("SPEED"));
+
+            TabPage signal = Show("tabPageSignal");
+            ZenvotiaCheckBox sensor = Find<ZenvotiaCheckBox>(signal, "checkBoxFoilSensor");
+            Assert.Equal("On", sensor.Text);
+            fixture.Run(() => Click(sensor));
+            Assert.Equal(new[] { "Off", "0" }, new[] { sensor.Text, Read("USE_FOIL_SENSOR") });
+
+            // Showing the printer's choice writes nothing back; the operator's choice is written.
+            TabPage printerPage = Show("tabPagePrinter");
+            ZenvotiaComboBox head = Find<ZenvotiaComboBox>(printerPage, "comboActiveHead");
+            Assert.Equal("Head 2", head.Text);
+            Assert.DoesNotContain(printer.Received, line => line.StartsWith("SET_ACTIVE_PRINTHEAD"));
+            fixture.Run(() => Choose(head, 0));
+            Assert.Equal("0", Read("ACTIVE_PRINTHEAD"));
+
+            TabPage label = Show("tabPageLabel");
+            Act(() => Click(Find<ZenvotiaTextBox>(label, "textBoxQuantity")), "25");
+            Assert.Equal("25", Read("PRINT_QUANTITY"));
+        }
+
+        [Fact]
+        public void UpDownEntryPastItsMaximumIsHeldThereWithAWarning()
+        {
+            TabPage print = Show("tabPagePrint");
+            List<string> shown = Act(() => Click(Find<ZenvotiaUpDown>(print, "upDownSpeed")), "50", DialogResult.OK);
+            Assert.Equal("Error 15: Value above the maximum\r\n\r\n30", shown[1]);
+            Assert.Equal("30", Read("SPEED"));
+        }
+
+        [Fact]
+        public void ServicePagesSendTestLabelResetFoilMeasureAndPreview()
+        {
+            TabPage testLabels = Show("tabPageTestLabels");
+            List<string> shown = Act(() => Click(Find<ZenvotiaButton>(testLabels, "buttonTestLabel")), DialogResult.OK);
+            Assert.Equal(main.LanguageString[44], shown.Single());
+            Assert.Equal(File.ReadAllBytes(FormMain.AppPath + "TestLabels/TestLabel.T53C"), printer.LastLabel);
+
+            printer.Values["FOIL_LEFT"] = "100";
+            TabPage resetFoil = Show("tabPageResetFoil");
+            Assert.Equal("100 m", Find<Label>(resetFoil, "labelFoilLeftValue").Text);
+            Act(() => Click(Find<ZenvotiaButton>(resetFoil, "buttonResetFoil")), DialogResult.Yes);
+            Assert.Equal("600", Read("FOIL_LEFT"));
+
+            TabPage calibration = Show("tabPageCalibration");
+            fixture.Run(() => Click(Find<ZenvotiaButton>(calibration, "buttonMeasure")));
+            Assert.Contains("TAKE_RADIUS_MEASUREMENT_NOW", printer.Received);
+
+            TabPage test = Show("tabPageTest");
+            PictureBox preview = Find<PictureBox>(test, "pictureBoxLastPrint");
+            Assert.NotNull(preview.Image);
+            int reads = printer.Received.Count(line => line == "READ_POSTVIEW_4TO1");
+            fixture.Run(() => Click(preview));
+            Assert.Equal(reads + 1, printer.Received.Count(line => line == "READ_POSTVIEW_4TO1"));
+        }
+
+        [Fact]
+        public void StatusColumnShowsGeneralAndBacksUpReportsAndFindsTheUpgrade()
+        {
+            Assert.Contains("T53C", Act(() => Click(Get<Control>("buttonGeneral")), DialogResult.OK).Single());
+
+            File.WriteAllText(main.TheSettings.LabelsDirectory + "/A.T53C", "label");
+            Assert.Equal("Backup complete.", Act(() => Click(Get<Control>("buttonBackup")), "t1", DialogResult.OK)[1]);
+            Assert.True(File.Exists(Directory.GetDirectories(pc + "Backups").Single() + "/A.T53C"));
+
+            Act(() => Click(Get<Control>("buttonReport")), "r1", DialogResult.OK);
+            string report = File.ReadAllText(Directory.GetFiles(pc + "Reports").Single(), Encoding.Unicode);
+            Assert.Contains("READ_HEAD_MODEL=T53C", report);
+            Assert.Contains("READ_MACHINE_ID=STANDIN-0001", report);
+
+            Assert.Equal(main.LanguageString[19], Act(() => Click(Get<Control>("buttonUpgrade")), DialogResult.OK).Single());
+            File.WriteAllText(pc + "Upgrades/Zenvotia-TX53-THERMAL-2.1.CAB", string.Empty);
+            Assert.Equal(main.LanguageString[20], Act(() => Click(Get<Control>("buttonUpgrade")), DialogResult.No).Single());
+        }
+
+        [Fact]
+        public void DateAndTimeComeFromThePrinterClockAndAreSet()
+        {
+            TabPage system = Show("tabPageSystem");
+            DateTime shown = DateTime.MinValue;
+            Act(() => Click(Find<ZenvotiaButton>(system, "buttonDate")), (Action<Form>)(popup =>
+            {
+                FormDateTimePopup dates = (FormDateTimePopup)popup;
+                shown = dates.datePicker1.SelectedDate;
+                dates.datePicker1.SelectedDate = new DateTime(2030, 5, 6);
+                dates.timePicker1.SelectedTime = "07:08";
+                dates.DialogResult = DialogResult.OK;
+            }));
+            Assert.Equal(DateTime.Today, shown.Date);
+            Assert.Equal("06/05/2030", Find<Label>(system, "labelDateValue").Text);
+            Assert.StartsWith("07:08", Find<Label>(system, "labelTimeValue").Text);
+
+            fixture.Run(() => Click(Find<ZenvotiaButton>(system, "buttonPCDateTime")));
+            Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), Find<Label>(system, "labelDateValue").Text);
+        }
+
+        [Fact]
+        public void CostCalculatorsReadThePrinterAndInkProfileIsChosen()
+        {
+            Panel thermal = new Panel();
+            fixture.Run(() =>
+            {
+                XMLParsing.LoadXMLFile("ThermalCost.xml", thermal.Controls, true);
+                main.UpdatePage(thermal.Controls);
+            });
+            Assert.Equal("600 m", Find<Label>(thermal, "labelFoilLengthValue").Text);
+            Assert.Equal("25 mm", Find<Label>(thermal, "labelLabelHeightValue").Text);
+            Act(() => Click(Find<ZenvotiaTextBox>(thermal, "textBoxPrints")), "2000");
+            Assert.Equal(new[] { "0.083", "2.667" }, new[] { Find<Label>(thermal, "labelUnitsUsedValue").Text, Find<Label>(thermal, "labelTotalCostValue").Text });
+
+            printer.Values["PIXELS_IN_SCRATCHPAD"] = "5000";
+            Directory.CreateDirectory(pc + "Printer/NANDFlash/QiCControl/InkProfiles");
+            File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Black.ink", string.Empty);
+            File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Blue.ink", string.Empty);
+            FormMain.HeadType = "INKJET";
+            Panel ink = new Panel();
+            Panel label = new Panel();
+            fixture.Run(() =>
+            {
+                XMLParsing.LoadXMLFile("InkCost.xml", ink.Controls, true);
+                main.UpdatePage(ink.Controls);
+                XMLParsing.LoadXMLFile("Label.xml", label.Controls, true);
+            });
+            Assert.Equal("5000", Find<Label>(ink, "labelPixelsValue").Text);
+            ZenvotiaComboBox profiles = Find<ZenvotiaComboBox>(label, "comboInkProfile");
+            Assert.Equal(new[] { "Black.ink", "Blue.ink" }, profiles.Items.Take(2));
+            fixture.Run(() => Choose(profiles, 1));
+            Assert.Equal("Blue.ink", Read("CURRENT_INK"));
+        }
+
+        [Fact]
+        public void PrinterLabelIsSavedAndPrinterMadeDefaultAndWarningTimeOutSet()
+        {
+            File.Copy(FormMain.AppPath + "TestLabels/TestLabel.T53C", pc + "TestLabel.T53C");
+            Act(() => main.DownloadFile(pc + "TestLabel.T53C", main.Comms));
+            TabPage printerPage = Show("tabPagePrinter");
+            Act(() => Click(Find<ZenvotiaButton>(printerPage, "buttonSaveLabel")), DialogResult.OK);
+            Assert.Equal(printer.LastLabel, File.ReadAllBytes(Directory.GetFiles(pc + "Labels").Single()));
+
+            printer.Values["SPEED"] = "20";
+            Act(() => Click(Find<ZenvotiaButton>(printerPage, "buttonDefaultPrinter")), DialogResult.Yes);
+            Assert.Null(Read("SPEED"));
+
+            TabPage system = Show("tabPageSystem");
+            fixture.Run(() => Click(Find<ZenvotiaCheckBox>(system, "checkBoxWarningTimeout")));
+            Assert.True(main.TheSettings.WarningTimeout);
+            Assert.Contains("WARNING_TIMEOUT=TRUE", File.ReadAllText(fixture.SettingDir + "Settings.txt"));
+            fixture.Run(() => Click(Find<ZenvotiaCheckBox>(system, "checkBoxWarningTimeout")));
+            Assert.False(main.TheSettings.WarningTimeout);
+        }
+
+        [Fact]
+        public void PrinterErrorReplyIsShownAndNoLabelSaved()
+        {
+            TabPage printerPage = Show("tabPagePrinter");
+            Assert.Equal("No label loaded", Act(() => Click(Find<ZenvotiaButton>(printerPage, "buttonSaveLabel")), DialogResult.OK).Single());
+            Assert.Empty(Directory.GetFiles(pc + "Labels"));
+        }
+
+        [Fact]
+        public void IPAddressAnsweringAPingIsNotSet()
+        {
+            TabPage network = Show("tabPageNetwork");
+            List<string> shown = Act(() => Click(Find<ZenvotiaTextBox>(network, "textBoxIPAddress")), "127.0.0.1", DialogResult.OK);
+            Assert.Equal(main.LanguageString[72], shown[1]);
+            Assert.DoesNotContain(printer.Received, line => line.StartsWith("SET_IP_ADDRESS"));
+            Assert.True(main.PCEnabled);
+        }
+
+        [Fact]
+        public void SharedCounterIsSetAndAskedForWhenItsLabelIsSent()
+        {
+            TabPage label = Show("tabPageLabel");
+            Action<Form> tapValue = popup => popup.BeginInvoke((Action)(() => Click(Find<ZenvotiaTextBox>(popup, "textBoxValue"))));
+            Action<Form> tapPrompt = popup => popup.BeginInvoke((Action)(() => Click(Find<ZenvotiaTextBox>(popup, "textBoxPrompt"))));
+            Act(() => Click(Find<ZenvotiaButton>(label, "buttonSharedCounter")), tapValue, "100", tapPrompt, "Batch", DialogResult.OK);
+            string[] counter = main.GetSharedCounter();
+            Assert.Equal(new[] { "100", "Batch" }, new[] { counter[0], counter[4] });
+
+            string labelFile = pc + "Counter.T53C";
+            File.WriteAllBytes(labelFile, Encoding.ASCII.GetBytes("LABEL_WIDTH 500\r\nFIELD 0\r\nDRAW_TEXT\r\n  UNICODE_TEXT=")
+                .Concat(Encoding.Unicode.GetBytes("@SHARED_COUNTER@")).Concat(Encoding.ASCII.GetBytes("\r\n  X=5.00\r\n")).ToArray());
+            Act(() => main.DownloadFile(labelFile, main.Comms), "150");
+            Assert.Equal("150", main.GetSharedCounter()[0]);
+            Assert.Equal("@SHARED_COUNTER@", Encoding.Unicode.GetString(printer.LastLabel, 52, 32));
+        }
+
+        [Fact]
+        public void LanguageChoiceRestartsWithThatLanguagesTexts()
+        {
+            TabPage system = Show("tabPageSystem");
+            ZenvotiaComboBox language = Find<ZenvotiaComboBox>(system, "comboLanguage");
+            Panel german = new Panel();
+            bool restart = false;
+            fixture.Run(() =>
+            {
+                Choose(language, 1);
+                restart = main.languageRestart && main.timerShutDown.Enabled;
+                main.timerShutDown.Enabled = main.languageRestart = false;
+                XMLParsing.LoadXMLFile("System.xml", german.Controls, true);
+                main.TheSettings.Language = "ENGLISH";
+                main.TheSettings.ShortLanguage = "ENGL";
+                // Showing the language again is no new choice.
+                main.UpdatePage(system.Controls);
+            });
+            Assert.True(restart);
+            Assert.Contains("LANGUAGE=DEUTSCH", File.ReadAllText(fixture.SettingDir + "Settings.txt"));
+            Assert.Equal("Sprache", Find<Label>(german, "labelLanguage").Text);
+            Assert.False(main.timerShutDown.Enabled);
+        }
+
+        [Fact]
+        public void ExitButtonClosesTheProgram()
+        {
+            TabPage system = Show("tabPageSystem");
+            bool closing = false;
+            fixture.Run(() =>
+            {
+                Click(Find<ZenvotiaButton>(system, "buttonExit"));
+                closing = main.timerShutDown.Enabled;
+                main.timerShutDown.Enabled = false;
+            });
+            Assert.True(closing);
+        }
+    }
+}
