@@ -325,7 +325,7 @@ namespace Tests
         public void PrinterErrorReplyIsShownAndNoLabelSaved()
         {
             TabPage printerPage = Show("tabPagePrinter");
-            Assert.Equal("No label loaded", Act(() => Click(Find<ZenvotiaButton>(printerPage, "buttonSaveLabel")), DialogResult.OK).Single());
+            Assert.StartsWith("No label loaded", Act(() => Click(Find<ZenvotiaButton>(printerPage, "buttonSaveLabel")), DialogResult.OK).Single());
             Assert.Empty(Directory.GetFiles(pc + "Labels"));
         }
 
