@@ -415,7 +415,7 @@ namespace TortaVan
             }
             else if (sender == buttonEditLabel)
             {
-                // Edit Label belongs to the label designer (issue 9).
+                EditSelectedLabel();
             }
             else if (sender == buttonSelectLabel || sender == buttonSelectBCDDir)
             {
