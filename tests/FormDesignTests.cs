@@ -22,7 +22,7 @@ namespace Tests
     public class FormDesignTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
         private readonly string headModel;
         private readonly string labelsDirectory;
         private int messageBoxes;
@@ -35,11 +35,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// The run's FormMain, on its UI thread, designs X54 labels into a folder of this test.
+        /// The test's FormMain designs X54 labels into a folder of this test.
         /// </summary>
-        public FormDesignTests(FormMainFixture fixture)
+        public FormDesignTests()
         {
-            this.fixture = fixture;
             Directory.CreateDirectory(root);
             headModel = FormMain.HeadModel;
             FormMain.HeadModel = "X54";
@@ -61,6 +60,7 @@ namespace Tests
             });
             FormMain.HeadModel = headModel;
             Directory.Delete(root, true);
+            fixture.Dispose();
         }
 
         private T Field<T>(string name)

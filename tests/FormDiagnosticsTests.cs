@@ -23,22 +23,25 @@ namespace Tests
     public class FormDiagnosticsTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
         private readonly PrinterStandIn printer;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "DiagTests" + Guid.NewGuid().ToString("N"));
         private readonly FormDiagnostics diag;
 
-        public FormDiagnosticsTests(FormMainFixture fixture)
+        public FormDiagnosticsTests()
         {
-            this.fixture = fixture;
             Directory.CreateDirectory(dir);
             int port = FreePort();
             printer = new PrinterStandIn(Path.Combine(dir, "printer"), port).Start();
+            // No head is known yet, as at start-up; an earlier test's printer may have left one.
+            FormMain.HeadType = FormMain.HeadModel = null;
             fixture.Run(() =>
             {
                 fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
                 fixture.Main.textBoxPort.Text = port.ToString();
                 fixture.Main.PCEnabled = true;
+                // FormMain's status poll would add its reads to what the printer receives.
+                fixture.Main.timerStatus.Enabled = false;
                 Control opener = (Control)typeof(FormMain).GetField("buttonShowDiagnostics", Any).GetValue(fixture.Main);
                 typeof(Control).GetMethod("OnClick", Any).Invoke(opener, new object[] { EventArgs.Empty });
             });
@@ -47,13 +50,20 @@ namespace Tests
 
         public void Dispose()
         {
-            fixture.Run(() =>
+            try
             {
-                diag.Close();
-                fixture.Main.DisablePCInterface();
-            });
-            printer.Stop();
-            Assert.Null(fixture.Main.DiagForm);
+                fixture.Run(() =>
+                {
+                    diag.Close();
+                    fixture.Main.DisablePCInterface();
+                });
+                printer.Stop();
+                Assert.Null(fixture.Main.DiagForm);
+            }
+            finally
+            {
+                fixture.Dispose();
+            }
         }
 
         private static int FreePort()
@@ -89,10 +99,14 @@ namespace Tests
             fixture.Run(() => Get<Control>(field).Text = text);
         }
 
+        /// <summary>
+        /// Waits up to 5 s for done, running the window's messages meanwhile: its thread is this one.
+        /// </summary>
         private void Until(Func<bool> done)
         {
-            for (int wait = 0; wait < 100 && !fixture.Run(done); wait++)
+            for (int wait = 0; wait < 100 && !done(); wait++)
             {
+                Application.DoEvents();
                 Thread.Sleep(50);
             }
         }
@@ -189,6 +203,8 @@ namespace Tests
                     byte[] bytes = new byte[count];
                     for (int got = 0; got < count;)
                     {
+                        // The window sends from this thread, so it runs while the bytes are awaited.
+                        Until(() => client.Available > 0);
                         got += stream.Read(bytes, got, count - got);
                     }
                     return Encoding.ASCII.GetString(bytes);

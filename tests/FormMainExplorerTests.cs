@@ -154,6 +154,12 @@ namespace Tests
                 };
                 answering.Start();
                 typeof(Control).GetMethod("OnClick", Private).Invoke(theControl, new object[] { EventArgs.Empty });
+                // A popup may also come after the click returns, from a message it posted.
+                for (DateTime end = DateTime.Now.AddSeconds(15); left.Count > 0 && DateTime.Now < end;)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
             }
             Assert.False(leftOpen, "a popup is left open");
             Assert.Empty(left);

@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The XML screens on the shared FormMain: the shipped layout files built by XMLParsing, their
+    /// The XML screens on the test's FormMain: the shipped layout files built by XMLParsing, their
     /// controls pressed through the dyn* handlers, each result read back from a printer stand-in of
     /// the test's own.
     /// </summary>
@@ -22,14 +22,13 @@ namespace Tests
     public class FormMainScreensTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
         private readonly FormMain main;
         private readonly string pc;
         private readonly Stubs.PrinterStandIn printer;
 
-        public FormMainScreensTests(FormMainFixture fixture)
+        public FormMainScreensTests()
         {
-            this.fixture = fixture;
             main = fixture.Main;
             pc = fixture.SettingDir + "Screens" + Guid.NewGuid().ToString("N") + Path.DirectorySeparatorChar;
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -62,6 +61,7 @@ namespace Tests
         {
             fixture.Run(() => main.DisablePCInterface());
             printer.Stop();
+            fixture.Dispose();
         }
 
         private T Get<T>(string field)
@@ -90,38 +90,41 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action on the window's thread and answers each popup it opens, newest first:
-        /// a string is typed on the keyboard and OK pressed, a DialogResult closes the popup, an
-        /// action is run on it. Returns what each popup showed.
+        /// Runs the action and answers each popup it opens, newest first: a string is typed on
+        /// the keyboard and OK pressed, a DialogResult closes the popup, an action is run on it.
+        /// Returns what each popup showed.
         /// </summary>
         private List<string> Act(Action action, params object[] answers)
         {
             List<string> shown = new List<string>();
             List<Form> closed = new List<Form>();
-            ManualResetEventSlim done = new ManualResetEventSlim();
-            main.BeginInvoke((Action)(() =>
+            Queue<object> left = new Queue<object>(answers);
+            DateTime giveUp = DateTime.Now.AddSeconds(20);
+            bool leftOpen = false;
+            using (System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                try
+                // The popups run their modal loops on this thread, the window's, which runs this timer.
+                answering.Tick += (s, e) =>
                 {
-                    action();
-                }
-                finally
-                {
-                    done.Set();
-                }
-            }));
-            foreach (object answer in answers)
-            {
-                Form popup = null;
-                for (int wait = 0; popup == null && wait < 300; wait++)
-                {
-                    Thread.Sleep(50);
-                    popup = fixture.Run(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != main && f.Modal && f.Visible && !closed.Contains(f)
-                        && (f is FormKeyboard || !(answer is string))));
-                }
-                Assert.NotNull(popup);
-                fixture.Run(() =>
-                {
+                    object answer = left.Count > 0 ? left.Peek() : null;
+                    Form popup = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != main && f.Modal && f.Visible && !closed.Contains(f)
+                        && (f is FormKeyboard || !(answer is string)));
+                    if (popup == null)
+                    {
+                        return;
+                    }
+                    if (answer == null)
+                    {
+                        if (DateTime.Now > giveUp)
+                        {
+                            leftOpen = true;
+                            closed.Add(popup);
+                            popup.DialogResult = DialogResult.Cancel;
+                        }
+                        return;
+                    }
+                    left.Dequeue();
+                    giveUp = DateTime.Now.AddSeconds(20);
                     FieldInfo text = popup.GetType().GetField("msgbox_text", Any);
                     shown.Add(text != null ? (string)text.GetValue(popup) : string.Join("|", popup.Controls.Cast<Control>().Select(c => c.Text)));
                     if (answer is Action<Form>)
@@ -135,9 +138,18 @@ namespace Tests
                     }
                     closed.Add(popup);
                     popup.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
-                });
+                };
+                answering.Start();
+                action();
+                // A popup may also come after the action returns, from a message it posted.
+                for (DateTime end = DateTime.Now.AddSeconds(15); left.Count > 0 && DateTime.Now < end;)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
             }
-            Assert.True(done.Wait(20000), "a popup is left open");
+            Assert.False(leftOpen, "a popup is left open");
+            Assert.Empty(left);
             return shown;
         }
 

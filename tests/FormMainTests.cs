@@ -42,6 +42,19 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Runs a step on FormMain's thread, which is the test's own.
+        /// </summary>
+        public T Run<T>(Func<T> work)
+        {
+            return work();
+        }
+
+        public void Run(Action work)
+        {
+            work();
+        }
+
         public void Raise(string handler, EventArgs e)
         {
             typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { Main, e });
