@@ -36,6 +36,11 @@ namespace Tests
             printer = new PrinterStandIn(Path.Combine(dir, "printer"), port).Start();
             fixture.Run(() =>
             {
+                // Other tests of the collection make FormMains of their own, which take FormMain.Form
+                // and the form every DataLayer reports to (a static set by its constructor).
+                FormMain.Form = fixture.Main;
+                new DataLayer(fixture.Main, false);
+                FormMain.HeadType = "THERMAL";
                 fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
                 fixture.Main.textBoxPort.Text = port.ToString();
                 fixture.Main.PCEnabled = true;
@@ -53,6 +58,7 @@ namespace Tests
                 fixture.Main.DisablePCInterface();
             });
             printer.Stop();
+            FormMain.HeadType = string.Empty;
             Assert.Null(fixture.Main.DiagForm);
         }
 
@@ -105,6 +111,10 @@ namespace Tests
         [Fact]
         public void RawCommandGetsItsReplyInTheLogAndJoinsTheRecentList()
         {
+            // The thermal Test page read its values when the window opened.
+            Assert.Equal("600", fixture.Run(() => Get<Panel>("panelTest").Controls["labelDiagFoilLength"].Text));
+            int sent = printer.Received.Count;
+            int logged = Column(4).Count;
             SetText("textBoxSend", "READ_SPEED");
             Raise("textBoxSend", "OnKeyPress", new KeyPressEventArgs('\r'));
             SetText("textBoxSend", "READ_FOIL_LENGTH");
@@ -112,14 +122,14 @@ namespace Tests
             SetText("textBoxSend", "READ_SPEED");
             Click("buttonSend");
 
-            Assert.Equal(new[] { "READ_SPEED", "READ_FOIL_LENGTH", "READ_SPEED" }, printer.Received);
+            Assert.Equal(new[] { "READ_SPEED", "READ_FOIL_LENGTH", "READ_SPEED" }, printer.Received.Skip(sent));
             Assert.Equal(new[] { "READ_FOIL_LENGTH", "READ_SPEED" }, fixture.Run(() => Get<ListBox>("listBoxRecent").Items.Cast<string>().ToArray()));
-            List<string> data = Column(4);
+            List<string> data = Column(4).Skip(logged).ToList();
             Assert.Equal(6, data.Count);
             Assert.Equal("^R.300000010READ_SPEED&%", data[0]);
             Assert.Equal("READ_SPEED=10", data[1]);
             Assert.Equal("READ_FOIL_LENGTH=600", data[3]);
-            Assert.Equal("127.0.0.1", Column(2)[1]);
+            Assert.Equal("127.0.0.1", Column(2)[logged + 1]);
         }
 
         [Fact]
