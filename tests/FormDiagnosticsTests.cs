@@ -281,6 +281,11 @@ namespace Tests
                 Assert.Equal("Loading XML file: " + XMLParsing.XMLPath + page, issues[0]);
                 Assert.Contains("Error Unknown field, Type LABEL, Name labelT", issues[1]);
 
+                SetText("textBoxXMLSearch", "foil LENGTH");
+                Click("buttonSearchXML");
+                issues = fixture.Run(() => Get<ListBox>("listBoxXMLIssues").Items.Cast<string>().ToArray());
+                Assert.Contains(issues, line => line.Contains("DiagnosticsThermal.xml > Line ") && line.EndsWith("<ENGL>Foil length</ENGL>"));
+
                 Click("butttonClearXMLList");
                 Assert.Equal(0, fixture.Run(() => Get<ListBox>("listBoxXMLIssues").Items.Count));
             }
