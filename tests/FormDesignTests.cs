@@ -46,6 +46,10 @@ namespace Tests
             labelsDirectory = main.TheSettings.LabelsDirectory;
             fixture.Run(() =>
             {
+                // Other test classes start FormMains of their own; the program has one.
+                FormMain.Form = main;
+                // DataLayer keeps the form of the last one made.
+                new DataLayer(main, false);
                 main.TheSettings.LabelsDirectory = root;
                 main.TheSettings.LabelDesignSize = 100;
             });
