@@ -37,6 +37,9 @@ namespace Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             printer = new Stubs.PrinterStandIn(pc + "Printer", port).Start();
+            // A test class that makes a FormMain of its own leaves these statics on it.
+            FormMain.Form = main;
+            typeof(DataLayer).GetField("theForm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, main);
             fixture.Run(() =>
             {
                 main.Comms.CloseTCPPort();
