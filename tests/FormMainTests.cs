@@ -14,15 +14,16 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// One FormMain for the whole run (FormMain.Form is static), started through its real
-    /// constructor on its own UI thread, with its settings folder in a temporary directory.
-    /// Test classes that need it join the "FormMain" collection.
+    /// A FormMain started through its real constructor on the test's own thread, with its
+    /// settings folder in a temporary directory, and closed again after the test. No form runs a
+    /// message loop on a thread of its own: Mono's WinForms shares one X connection between
+    /// threads, and a second thread pumping X events takes the events another thread waits for.
     /// </summary>
-    public class FormMainFixture : IDisposable
+    public sealed class FormMainFixture : IDisposable
     {
         public readonly string SettingDir = Path.Combine(Path.GetTempPath(), "FormMainTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        public FormMain Main;
-        private readonly Thread uiThread;
+        public readonly FormMain Main;
+        private readonly string oldSettingPath = FormMain.SettingPath;
 
         public FormMainFixture()
         {
@@ -30,37 +31,15 @@ namespace Tests
             File.WriteAllText(SettingDir + "Settings.txt", "LEVEL_00=" + new DatabaseConnection().Encrypt(string.Empty) + "\r\nLABEL_SIZE=7\r\nLABELS_DIRECTORY=" + SettingDir + "\r\n");
             File.WriteAllText(SettingDir + "Network.txt", "NAME=Line 1\r\nIP=127.0.0.1\r\nVISIBLE=TRUE\r\nSCANANDPRINT=TRUE\r\nMAC=00:11:22:33:44:55\r\n");
             FormMain.SettingPath = SettingDir;
-            // xunit runs a shadow copy; the data files stay beside the built program.
-            FormMain.AppPath = Path.GetDirectoryName(new Uri(typeof(FormMain).Assembly.CodeBase).LocalPath) + "\\";
-
-            ManualResetEventSlim made = new ManualResetEventSlim();
-            uiThread = new Thread(() =>
+            // The program loads its check box types once a run; each FormMain here is a new start.
+            XMLParsing.CheckBoxTypeCount = 0;
+            Main = new FormMain();
+            Main.Show();
+            for (int wait = 0; wait < 1000 && Main.starting; wait++)
             {
-                Main = new FormMain();
-                made.Set();
-                Application.Run(Main);
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.Start();
-            made.Wait();
-            for (int wait = 0; wait < 600 && Run(() => Main.starting); wait++)
-            {
-                Thread.Sleep(50);
-            }
-        }
-
-        public T Run<T>(Func<T> work)
-        {
-            while (!Main.IsHandleCreated)
-            {
+                Application.DoEvents();
                 Thread.Sleep(10);
             }
-            return (T)Main.Invoke(work);
-        }
-
-        public void Run(Action work)
-        {
-            Run(() => { work(); return 0; });
         }
 
         public void Raise(string handler, EventArgs e)
@@ -70,24 +49,28 @@ namespace Tests
 
         public void Dispose()
         {
-            Run(() => Main.Close());
-            uiThread.Join(10000);
+            Main.Dispose();
+            FormMain.SettingPath = oldSettingPath;
+            Directory.Delete(SettingDir, true);
         }
     }
 
+    /// <summary>
+    /// The test classes that start FormMain run one after another.
+    /// </summary>
     [CollectionDefinition("FormMain")]
-    public class FormMainCollection : ICollectionFixture<FormMainFixture>
+    public class FormMainCollection
     {
     }
 
     [Collection("FormMain")]
-    public class FormMainTests
+    public class FormMainTests : IDisposable
     {
-        private readonly FormMainFixture fixture;
+        private readonly FormMainFixture fixture = new FormMainFixture();
 
-        public FormMainTests(FormMainFixture fixture)
+        public void Dispose()
         {
-            this.fixture = fixture;
+            fixture.Dispose();
         }
 
         [Fact]
@@ -100,16 +83,13 @@ namespace Tests
             Assert.Equal(5, main.iSecurityLevel);
             Assert.Equal("No record found.", main.LanguageString[74]);
             Assert.Equal("Value below the minimum", main.ErrorStrings[14]);
-            ZenvotiaButton printerButton = fixture.Run(() => (ZenvotiaButton)main.touchPanelNetwork.Controls.Find("buttonNetwork0", false)[0]);
+            ZenvotiaButton printerButton = (ZenvotiaButton)main.touchPanelNetwork.Controls.Find("buttonNetwork0", false)[0];
             Assert.Equal("Line 1", printerButton.Text);
             Assert.Equal("127.0.0.1", ((Settings.RemotePrinter)printerButton.Tag).IP);
 
-            fixture.Run(() =>
-            {
-                main.TheSettings.LabelDesignSize = 9;
-                main.TheSettings.RemotePrinters[0].Name = "Line 2";
-                fixture.Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
-            });
+            main.TheSettings.LabelDesignSize = 9;
+            main.TheSettings.RemotePrinters[0].Name = "Line 2";
+            fixture.Raise("FormMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
             Assert.Contains("LABEL_SIZE=9", File.ReadAllLines(fixture.SettingDir + "Settings.txt"));
             Assert.Contains("NAME=Line 2", File.ReadAllLines(fixture.SettingDir + "Network.txt"));
         }
@@ -126,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public async Task UpdatePageSendsOneBatchedReadAndShowsEachReply()
+        public void UpdatePageSendsOneBatchedReadAndShowsEachReply()
         {
             TcpListener printer = new TcpListener(IPAddress.Loopback, 0);
             printer.Start();
@@ -155,15 +135,12 @@ namespace Tests
             inner.Controls.Add(delay);
             page.Controls.AddRange(new Control[] { speed, speedAgain, inner, version });
 
-            fixture.Run(() =>
-            {
-                fixture.Main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
-                fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
-                fixture.Main.PCEnabled = true;
-                fixture.Main.UpdatePage(page.Controls);
-                fixture.Main.DisablePCInterface();
-            });
-            await Task.WhenAny(answer, Task.Delay(5000));
+            fixture.Main.textBoxPort.Text = ((IPEndPoint)printer.LocalEndpoint).Port.ToString();
+            fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
+            fixture.Main.PCEnabled = true;
+            fixture.Main.UpdatePage(page.Controls);
+            fixture.Main.DisablePCInterface();
+            answer.Wait(5000);
             printer.Stop();
 
             Assert.Equal(new[] { "^R.300000030READ_SPEED\r\nREAD_PRINT_DELAY\r\n&%" }, received);
