@@ -33,10 +33,13 @@ namespace Tests
             Directory.CreateDirectory(dir);
             int port = FreePort();
             printer = new PrinterStandIn(Path.Combine(dir, "printer"), port).Start();
-            // No head is known yet, as at start-up; an earlier test's printer may have left one.
-            FormMain.HeadType = FormMain.HeadModel = null;
             fixture.Run(() =>
             {
+                // Other tests of the collection make FormMains of their own, which take FormMain.Form
+                // and the form every DataLayer reports to (a static set by its constructor).
+                FormMain.Form = fixture.Main;
+                new DataLayer(fixture.Main, false);
+                FormMain.HeadType = "THERMAL";
                 fixture.Main.textBoxCurrentIP.Text = "127.0.0.1";
                 fixture.Main.textBoxPort.Text = port.ToString();
                 fixture.Main.PCEnabled = true;
@@ -58,6 +61,7 @@ namespace Tests
                     fixture.Main.DisablePCInterface();
                 });
                 printer.Stop();
+                FormMain.HeadType = string.Empty;
                 Assert.Null(fixture.Main.DiagForm);
             }
             finally
@@ -119,6 +123,10 @@ namespace Tests
         [Fact]
         public void RawCommandGetsItsReplyInTheLogAndJoinsTheRecentList()
         {
+            // The thermal Test page read its values when the window opened.
+            Assert.Equal("600", fixture.Run(() => Get<Panel>("panelTest").Controls["labelDiagFoilLength"].Text));
+            int sent = printer.Received.Count;
+            int logged = Column(4).Count;
             SetText("textBoxSend", "READ_SPEED");
             Raise("textBoxSend", "OnKeyPress", new KeyPressEventArgs('\r'));
             SetText("textBoxSend", "READ_FOIL_LENGTH");
@@ -126,14 +134,14 @@ namespace Tests
             SetText("textBoxSend", "READ_SPEED");
             Click("buttonSend");
 
-            Assert.Equal(new[] { "READ_SPEED", "READ_FOIL_LENGTH", "READ_SPEED" }, printer.Received);
+            Assert.Equal(new[] { "READ_SPEED", "READ_FOIL_LENGTH", "READ_SPEED" }, printer.Received.Skip(sent));
             Assert.Equal(new[] { "READ_FOIL_LENGTH", "READ_SPEED" }, fixture.Run(() => Get<ListBox>("listBoxRecent").Items.Cast<string>().ToArray()));
-            List<string> data = Column(4);
+            List<string> data = Column(4).Skip(logged).ToList();
             Assert.Equal(6, data.Count);
             Assert.Equal("^R.300000010READ_SPEED&%", data[0]);
             Assert.Equal("READ_SPEED=10", data[1]);
             Assert.Equal("READ_FOIL_LENGTH=600", data[3]);
-            Assert.Equal("127.0.0.1", Column(2)[1]);
+            Assert.Equal("127.0.0.1", Column(2)[logged + 1]);
         }
 
         [Fact]
@@ -286,6 +294,11 @@ namespace Tests
                 Assert.Equal(2, issues.Length);
                 Assert.Equal("Loading XML file: " + XMLParsing.XMLPath + page, issues[0]);
                 Assert.Contains("Error Unknown field, Type LABEL, Name labelT", issues[1]);
+
+                SetText("textBoxXMLSearch", "foil LENGTH");
+                Click("buttonSearchXML");
+                issues = fixture.Run(() => Get<ListBox>("listBoxXMLIssues").Items.Cast<string>().ToArray());
+                Assert.Contains(issues, line => line.Contains("DiagnosticsThermal.xml > Line ") && line.EndsWith("<ENGL>Foil length</ENGL>"));
 
                 Click("butttonClearXMLList");
                 Assert.Equal(0, fixture.Run(() => Get<ListBox>("listBoxXMLIssues").Items.Count));
