@@ -383,11 +383,16 @@ namespace TortaVan
         }
 
         /// <summary>
-        /// Database variable. CreateText: 1 the column.
+        /// Database variable. CreateText: 1 the column, or its place in the label's chosen columns
+        /// (what the column list of the popup gives).
         /// </summary>
         public void VarDatabaseFieldClick()
         {
-            AddVariable("@DATABASE@" + CreateText[0]);
+            string column = CreateText[0];
+            int index;
+            if (int.TryParse(column, out index) && index >= 0 && index < databaseLink.selectedFieldsList.Count)
+                column = databaseLink.selectedFieldsList[index];
+            AddVariable("@DATABASE@" + column);
         }
 
         /// <summary>
