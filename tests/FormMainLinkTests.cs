@@ -137,6 +137,10 @@ namespace Tests
             Click("ButtonAddNetwork");
             Assert.Equal(new[] { "Line 1", "Line 2" }, NetworkButtons.Select(b => b.Text));
             Assert.Equal("127.0.0.2", main.TheSettings.RemotePrinters[1].IP);
+            typed.Enqueue("No IP");
+            typed.Enqueue("");
+            Click("ButtonAddNetwork");
+            Assert.Equal(2, main.TheSettings.RemotePrinters.Count);
 
             // The right-click popup shows the favourite; its fields and buttons act through these actions.
             string shown = null;
@@ -150,7 +154,7 @@ namespace Tests
             main.rightClickedPrinter = NetworkButtons[0];
             main.TheActions.Perform("#NETWORK_DELETE#", "", null);
             Assert.Equal(0, NetworkButtons.Single().Top);
-            Assert.Equal(510, Find<Control>("ButtonAddNetwork").Top);
+            Assert.Equal(574, Find<Control>("ButtonAddNetwork").Top);
 
             main.Close();
             main.Dispose();
@@ -164,9 +168,11 @@ namespace Tests
         public void AddingStopsAtMaximumNetworkedPrinters()
         {
             for (int i = 0; i < FormMain.MaximumNetworkedPrinters; i++)
-                main.TheSettings.RemotePrinters.Add(new Settings.RemotePrinter("P" + i, "127.0.0.1", "", true, true));
+                AddFavourite("P" + i, "127.0.0.1");
             Click("buttonAdd");
             Assert.Equal(FormMain.MaximumNetworkedPrinters, main.TheSettings.RemotePrinters.Count);
+            // Every favourite can be scrolled into sight and tapped.
+            Assert.All(NetworkButtons, b => { main.touchPanelNetwork.ScrollControlIntoView(b); Point mid = new Point(b.Width / 2, b.Top + b.Height / 2); Assert.True(main.touchPanelNetwork.ClientRectangle.Contains(mid) && main.touchPanelNetwork.GetChildAtPoint(mid) == b, b.Text); });
             Assert.Contains("15", Assert.Single(popups));
         }
 

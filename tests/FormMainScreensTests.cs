@@ -299,16 +299,20 @@ namespace Tests
             Directory.CreateDirectory(pc + "Printer/NANDFlash/QiCControl/InkProfiles");
             File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Black.ink", string.Empty);
             File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Blue.ink", string.Empty);
-            FormMain.HeadType = "INKJET";
             Panel ink = new Panel();
             Panel label = new Panel();
             fixture.Run(() =>
             {
+                Get<ComboBox>("comboBoxVirtualPrinter").SelectedItem = "X72";
+                Click(Get<Control>("buttonVirtualPrinter"));
                 XMLParsing.LoadXMLFile("InkCost.xml", ink.Controls, true);
                 main.UpdatePage(ink.Controls);
                 XMLParsing.LoadXMLFile("Label.xml", label.Controls, true);
             });
             Assert.Equal("5000", Find<Label>(ink, "labelPixelsValue").Text);
+            Act(() => Click(Find<ZenvotiaTextBox>(ink, "textBoxUnitCost")), "300");
+            Act(() => Click(Find<ZenvotiaTextBox>(ink, "textBoxVolume")), "500");
+            Assert.Equal(new[] { "35 pl", "17.5 ml", "10.5" }, new[] { "labelDropSizeValue", "labelUsageValue", "labelTotalCostValue" }.Select(n => Find<Label>(ink, n).Text));
             ZenvotiaComboBox profiles = Find<ZenvotiaComboBox>(label, "comboInkProfile");
             Assert.Equal(new[] { "Black.ink", "Blue.ink" }, profiles.Items.Take(2));
             fixture.Run(() => Choose(profiles, 1));

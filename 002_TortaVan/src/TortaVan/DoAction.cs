@@ -788,7 +788,7 @@ namespace TortaVan
                 }
 
                 // Buttons below the removed one move up by its height so the list stays without
-                // gaps; the "+" button at the panel's foot stays.
+                // gaps; the "+" button below the panel stays.
                 foreach (ZenvotiaButton theControl in theMain.touchPanelNetwork.Controls.OfType<ZenvotiaButton>())
                 {
                     if (theControl.Top > theMain.rightClickedPrinter.Top)

@@ -164,6 +164,7 @@ namespace TortaVan
             this.Controls.Add(this.panelTriangles);
             this.Controls.Add(this.panelTopTitle);
             this.Controls.Add(this.touchPanelNetwork);
+            this.Controls.Add(this.ButtonAddNetwork);
             this.Controls.Add(this.tabControlFullInterface);
             this.Controls.Add(this.pictureBoxLogo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -521,12 +522,12 @@ namespace TortaVan
             // 
             // touchPanelNetwork
             // 
-            this.touchPanelNetwork.Controls.Add(this.ButtonAddNetwork);
-            // Left column vertically: the logo and button take y 0 to 64, this panel y 64 to 634,
-            // and panelTriangles starts at y 636.
+            // Left column vertically: the logo and button take y 0 to 64, this panel y 64 to 574,
+            // ButtonAddNetwork y 574 to 634, and panelTriangles starts at y 636.
+            this.touchPanelNetwork.AutoScroll = true;
             this.touchPanelNetwork.Location = new System.Drawing.Point(0, 64);
             this.touchPanelNetwork.Name = "touchPanelNetwork";
-            this.touchPanelNetwork.Size = new System.Drawing.Size(252, 570);
+            this.touchPanelNetwork.Size = new System.Drawing.Size(252, 510);
             this.touchPanelNetwork.TabIndex = 128;
             // 
             // ButtonAddNetwork
@@ -538,10 +539,8 @@ namespace TortaVan
             this.ButtonAddNetwork.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ButtonAddNetwork.Font = new System.Drawing.Font("Arial", 36F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ButtonAddNetwork.ForeColor = System.Drawing.Color.White;
-            // The y of 510 plus the height of 60 equals the panel height of 570, so this button
-            // sits flush with the bottom of touchPanelNetwork. Changing either panel height needs
-            // this y changed to match.
-            this.ButtonAddNetwork.Location = new System.Drawing.Point(0, 510);
+            // Below touchPanelNetwork, not in it, so no favourite scrolls under it.
+            this.ButtonAddNetwork.Location = new System.Drawing.Point(0, 574);
             this.ButtonAddNetwork.Name = "ButtonAddNetwork";
             this.ButtonAddNetwork.PressedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(176)))), ((int)(((byte)(224)))), ((int)(((byte)(230)))));
             this.ButtonAddNetwork.PressedBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), MaximumNetworkedPrinters, ((int)(((byte)(255)))));

@@ -83,11 +83,13 @@ namespace TortaVan
         }
 
         /// <summary>
-        /// The centre pages serve the head now set; local labels are listed again for its model.
+        /// The centre pages serve the head now set; local labels are listed again for its model,
+        /// and the ink calculator is made anew for its drop size.
         /// </summary>
         private void ShowPrinterPages()
         {
             tabControlCentrePages.Enabled = true;
+            inkCalculator = new InkCalc();
             if (!string.IsNullOrEmpty(localLabel.Root))
             {
                 localLabel.PopulateTreeView(localLabel.Root);
@@ -239,20 +241,20 @@ namespace TortaVan
         /// </summary>
         private void buttonAdd_Click(object sender, EventArgs e)
         {
-            if (!NetworkUtils.CheckIPValid(textBoxNewIP.Text))
-            {
-                ShowPopupMessage(ErrorStrings[69], textBoxNewIP.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             AddFavouritePrinter(textBoxNewName.Text, textBoxNewIP.Text);
         }
 
         /// <summary>
-        /// Adds a favourite, shown in the printer list, up to MaximumNetworkedPrinters, and saves
-        /// the list.
+        /// Adds a favourite with a valid IP, shown in the printer list, up to
+        /// MaximumNetworkedPrinters, and saves the list.
         /// </summary>
         private void AddFavouritePrinter(string name, string ip)
         {
+            if (!NetworkUtils.CheckIPValid(ip))
+            {
+                ShowPopupMessage(ErrorStrings[69], ip, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             if (TheSettings.RemotePrinters.Count >= MaximumNetworkedPrinters)
             {
                 ShowPopupMessage(LanguageString[17] + " 15: " + ErrorStrings[15], MaximumNetworkedPrinters.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
