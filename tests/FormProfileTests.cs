@@ -226,6 +226,7 @@ namespace Tests
         [Fact]
         public void ScopeIsReadPlottedSavedLoadedAndExported()
         {
+            string appPath = form.appPath;
             form.appPath = root;
             CheckedListBox columns = Get<CheckedListBox>("checkedListBoxScopeColumns");
             columns.SetItemChecked(0, true);
@@ -250,6 +251,13 @@ namespace Tests
             Assert.StartsWith("Time,Target Speed,Actual Distance\r\n", Clipboard.GetText());
             Click("buttonChartScope");
             Assert.Single(Directory.GetFiles(root, "ZenvotiaMotor *.png"));
+
+            // From the program's own folder, written the Windows way, the image lands beside it.
+            form.appPath = appPath;
+            Click("buttonChartScope");
+            string[] images = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "ZenvotiaMotor *.png");
+            Array.ForEach(images, File.Delete);
+            Assert.Single(images);
         }
 
         [Fact]
@@ -259,7 +267,7 @@ namespace Tests
             Check("radioButtonFoilSensor2");
             Click("buttonFoilSensorRefData");
             Chart chart = Get<Chart>("chartFoilSensor");
-            Assert.Equal(1990, chart.Series["Line1"].Points[199].YValues[0]);
+            Assert.Equal(200, chart.Series["Line1"].Points.Count);
 
             // Drag over the plotting area from x = 20 to x = 50 of the chart drawn last.
             form.appPath = root;

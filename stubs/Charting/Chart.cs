@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting.Chart, the WinForms chart control
 // that Mono does not implement. Only the members FormProfile uses: it draws the series it is given
-// as lines, areas or points on a plotting area with axes, grids, legend and titles, zooms a range
+// as lines or areas on a plotting area with axes, grids, legend and titles, zooms a range
 // dragged with the mouse, hit-tests the plotting area and saves itself as an image.
 using System;
 using System.Collections.Generic;
@@ -44,7 +44,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartNamedElementCollection<Legend> Legends { get; }
         public ChartNamedElementCollection<Title> Titles { get; }
         public BorderSkin BorderSkin { get; } = new BorderSkin();
-        public ChartColorPalette Palette { get; set; } = ChartColorPalette.Bright;
+        public ChartColorPalette Palette { get; set; }
         public ChartImageWrapMode BackImageWrapMode { get; set; }
         public object DataSource { get; set; }
 
@@ -57,21 +57,32 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Invalidate();
         }
 
+        /// <summary>
+        /// Saves through File.Create, which MONO_IOMAP maps for the program's Windows-style path.
+        /// </summary>
         public void SaveImage(string imageFileName, ImageFormat format)
         {
-            using (Bitmap bitmap = RenderBitmap())
+            using (Stream imageStream = File.Create(imageFileName))
             {
-                bitmap.Save(imageFileName, format);
+                SaveImage(imageStream, format);
             }
         }
 
         public void SaveImage(Stream imageStream, ChartImageFormat format)
         {
-            ImageFormat imageFormat = format == ChartImageFormat.Bmp ? ImageFormat.Bmp
-                : format == ChartImageFormat.Jpeg ? ImageFormat.Jpeg : ImageFormat.Png;
-            using (Bitmap bitmap = RenderBitmap())
+            SaveImage(imageStream, ImageFormat.Bmp);
+        }
+
+        private void SaveImage(Stream imageStream, ImageFormat format)
+        {
+            using (Bitmap bitmap = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1)))
             {
-                bitmap.Save(imageStream, imageFormat);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    Render(g);
+                }
+                bitmap.Save(imageStream, format);
             }
         }
 
@@ -98,17 +109,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private ChartArea AreaAt(Point point)
         {
             return ChartAreas.FirstOrDefault(a => a.PlotRectangle.Contains(point));
-        }
-
-        private Bitmap RenderBitmap()
-        {
-            Bitmap bitmap = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1));
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                g.Clear(Color.White);
-                Render(g);
-            }
-            return bitmap;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -215,7 +215,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (ChartArea area in ChartAreas)
             {
                 RectangleF areaBounds = bounds;
-                if (!area.Position.Auto)
+                if (area.Position != null)
                 {
                     areaBounds = new RectangleF(Width * area.Position.X / 100, Height * area.Position.Y / 100,
                         Width * area.Position.Width / 100, Height * area.Position.Height / 100);
@@ -225,18 +225,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// Draws the legend's entries along the docked edge and returns what is left for the areas.
+        /// Draws the legend's entries along the bottom and returns what is left for the areas.
         /// </summary>
         private RectangleF DrawLegend(Graphics g, Legend legend, RectangleF bounds)
         {
-            List<Series> entries = Series.Where(s => s.Enabled && (s.Legend == legend.Name || s.Legend.Length == 0)).ToList();
+            List<Series> entries = Series.Where(s => s.Enabled && s.Legend == legend.Name).ToList();
             if (entries.Count == 0)
             {
                 return bounds;
             }
             float height = legend.Font.GetHeight(g) + 8;
-            bool top = legend.Docking == Docking.Top;
-            RectangleF box = new RectangleF(bounds.Left, top ? bounds.Top : bounds.Bottom - height, bounds.Width, height);
+            RectangleF box = new RectangleF(bounds.Left, bounds.Bottom - height, bounds.Width, height);
             if (!legend.BackColor.IsEmpty)
             {
                 using (Brush back = new SolidBrush(legend.BackColor))
@@ -255,17 +254,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawString(text, legend.Font, Brushes.Black, x + 20, box.Top + 4);
                 x += 40 + g.MeasureString(text, legend.Font).Width;
             }
-            return top ? RectangleF.FromLTRB(bounds.Left, box.Bottom, bounds.Right, bounds.Bottom)
-                : RectangleF.FromLTRB(bounds.Left, bounds.Top, bounds.Right, box.Top);
+            return RectangleF.FromLTRB(bounds.Left, bounds.Top, bounds.Right, box.Top);
         }
 
         private void DrawArea(Graphics g, ChartArea area, RectangleF bounds)
         {
-            List<Series> series = Series.Where(s => s.Enabled && (s.ChartArea == area.Name || s.ChartArea.Length == 0)).ToList();
+            List<Series> series = Series.Where(s => s.Enabled && s.ChartArea == area.Name).ToList();
             List<Series> primary = series.Where(s => s.YAxisType == AxisType.Primary).ToList();
             List<Series> secondary = series.Where(s => s.YAxisType == AxisType.Secondary).ToList();
-            bool showY = area.AxisY.Enabled == AxisEnabled.True || (area.AxisY.Enabled == AxisEnabled.Auto && (primary.Count > 0 || secondary.Count == 0));
-            bool showY2 = area.AxisY2.Enabled == AxisEnabled.True || (area.AxisY2.Enabled == AxisEnabled.Auto && secondary.Count > 0);
+            bool showY = area.AxisY.Enabled == AxisEnabled.Auto && (primary.Count > 0 || secondary.Count == 0);
+            bool showY2 = area.AxisY2.Enabled == AxisEnabled.Auto && secondary.Count > 0;
 
             Font font = Font;
             float labelHeight = font.GetHeight(g);
@@ -364,14 +362,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static DashStyle Dash(ChartDashStyle style)
         {
-            switch (style)
-            {
-                case ChartDashStyle.Dash: return DashStyle.Dash;
-                case ChartDashStyle.DashDot: return DashStyle.DashDot;
-                case ChartDashStyle.DashDotDot: return DashStyle.DashDotDot;
-                case ChartDashStyle.Dot: return DashStyle.Dot;
-                default: return DashStyle.Solid;
-            }
+            return style == ChartDashStyle.Dot ? DashStyle.Dot : style == ChartDashStyle.DashDotDot ? DashStyle.DashDotDot : DashStyle.Solid;
         }
 
         /// <summary>
@@ -466,7 +457,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             void Flush()
             {
-                if (run.Count > 1 && series.ChartType != SeriesChartType.Point)
+                if (run.Count > 1)
                 {
                     if (series.ChartType == SeriesChartType.Area)
                     {
@@ -481,16 +472,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     using (Pen pen = new Pen(runColor, series.BorderWidth) { DashStyle = Dash(series.BorderDashStyle) })
                     {
                         g.DrawLines(pen, run.ToArray());
-                    }
-                }
-                else if (run.Count > 0 && series.ChartType == SeriesChartType.Point)
-                {
-                    using (Brush dot = new SolidBrush(runColor))
-                    {
-                        foreach (PointF p in run)
-                        {
-                            g.FillEllipse(dot, p.X - 2, p.Y - 2, 4, 4);
-                        }
                     }
                 }
             }
@@ -527,14 +508,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     {
                         g.DrawLine(marker, pixel.X - half, pixel.Y, pixel.X + half, pixel.Y);
                         g.DrawLine(marker, pixel.X, pixel.Y - half, pixel.X, pixel.Y + half);
-                    }
-                    else if (point.MarkerStyle == MarkerStyle.Circle)
-                    {
-                        g.DrawEllipse(marker, pixel.X - half, pixel.Y - half, point.MarkerSize, point.MarkerSize);
-                    }
-                    else if (point.MarkerStyle == MarkerStyle.Square)
-                    {
-                        g.DrawRectangle(marker, pixel.X - half, pixel.Y - half, point.MarkerSize, point.MarkerSize);
                     }
                 }
                 if (point.Label.Length > 0)

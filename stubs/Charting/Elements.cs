@@ -8,18 +8,18 @@ using System.Drawing;
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum AxisType { Primary, Secondary }
-    public enum AxisEnabled { Auto, True, False }
-    public enum SeriesChartType { Point, Line, Area }
-    public enum MarkerStyle { None, Square, Circle, Cross }
-    public enum ChartImageFormat { Jpeg, Png, Bmp }
-    public enum ScrollBarButtonStyles { None, SmallScroll, ResetZoom, All }
+    public enum AxisEnabled { Auto, False }
+    public enum SeriesChartType { Line, Area }
+    public enum MarkerStyle { None, Cross }
+    public enum ChartImageFormat { Bmp }
+    public enum ScrollBarButtonStyles { All }
     public enum ChartElementType { Nothing, PlottingArea }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
-    public enum Docking { Top, Right, Bottom, Left }
-    public enum ChartColorPalette { None, Bright }
-    public enum ChartValueType { Auto, Double, Int32 }
-    public enum ChartImageWrapMode { Tile, TileFlipX, TileFlipY, TileFlipXY }
-    public enum BorderSkinStyle { None, Emboss }
+    public enum ChartDashStyle { Solid, DashDotDot, Dot }
+    public enum Docking { Bottom }
+    public enum ChartColorPalette { Bright }
+    public enum ChartValueType { Int32 }
+    public enum ChartImageWrapMode { TileFlipX, TileFlipXY }
+    public enum BorderSkinStyle { Emboss }
 
     /// <summary>
     /// An element that belongs to a chart once added; a change to it redraws that chart.
@@ -80,20 +80,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ElementPosition
     {
-        public ElementPosition()
-        {
-        }
-
         public ElementPosition(float x, float y, float width, float height)
         {
             X = x;
             Y = y;
             Width = width;
             Height = height;
-            Auto = false;
         }
 
-        public bool Auto { get; private set; } = true;
         public float X { get; }
         public float Y { get; }
         public float Width { get; }
@@ -140,7 +134,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public bool Zoomable { get; set; } = true;
         public double SmallScrollMinSize { get; set; }
-        public bool IsZoomed => !double.IsNaN(ViewMinimum);
+        internal bool IsZoomed => !double.IsNaN(ViewMinimum);
 
         internal void Zoom(double from, double to)
         {
@@ -270,7 +264,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Axis AxisY2 { get; } = new Axis(true);
         public Cursor CursorX { get; } = new Cursor();
         public Cursor CursorY { get; } = new Cursor();
-        public ElementPosition Position { get; set; } = new ElementPosition();
+        /// <summary>
+        /// Null places the area automatically.
+        /// </summary>
+        public ElementPosition Position { get; set; }
         public Color BackSecondaryColor { get; set; }
         public ChartImageWrapMode BackImageWrapMode { get; set; }
 
@@ -283,7 +280,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal void Attach(Chart chart)
         {
             AxisX.Attach(chart);
-            AxisX2.Attach(chart);
             AxisY.Attach(chart);
             AxisY2.Attach(chart);
         }
@@ -293,7 +289,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public bool Enabled { get; set; } = true;
         public Color BackColor { get; set; } = Color.Empty;
-        public Docking Docking { get; set; } = Docking.Right;
+        public Docking Docking { get; set; }
         public Font Font { get; set; } = new Font("Microsoft Sans Serif", 8F);
         public bool IsTextAutoFit { get; set; } = true;
     }
@@ -313,10 +309,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
-        public DataPoint()
-        {
-        }
-
         public DataPoint(double xValue, double yValue)
         {
             XValue = xValue;
@@ -327,7 +319,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public double XValue { get; set; }
         internal double YValue;
-        public double[] YValues => new[] { YValue };
         public bool IsEmpty { get; set; }
         public string Label { get; set; } = string.Empty;
         public MarkerStyle MarkerStyle { get; set; }
