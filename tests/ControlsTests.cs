@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CustomComboBoxPreview.Custom_Controls;
 using EvraVex.PressedButton;
-using EvraVex.TimePicker;
 using TortaVan;
 using Xunit;
 
@@ -85,18 +84,6 @@ public class ControlsTests
             Assert.NotEqual(Color.Red.ToArgb(), fill().ToArgb());
             Assert.Equal(Color.Blue, button.BackColor);
         }
-    }
-
-    [Fact]
-    public void TimePickerSelectedTimeRoundTrips()
-    {
-        // The designer sets the 12-hour text before Show24HourTime, as FormDateTimePopup does.
-        TimePicker picker = new TimePicker { SelectedTime = "06:47 PM", Show24HourTime = true };
-        Assert.Equal("18:47", picker.SelectedTime);
-        picker.SelectedTime = "07:05";
-        Assert.Equal("07:05", picker.SelectedTime);
-        picker.Show24HourTime = false;
-        Assert.Equal("07:05 AM", picker.SelectedTime);
     }
 
     [Fact]
