@@ -38,7 +38,7 @@ namespace TortaVan
         {
             checkBoxWhiteListActive.Checked = TheSettings.WhitelistActive;
             comboBoxInterfaceType.SelectedItem = TheSettings.InterfaceType;
-            ShowWhitelist();
+            ShowChosenPrinters(false);
             timerNetworkPing.Enabled = true;
         }
 
@@ -107,7 +107,7 @@ namespace TortaVan
             rightClickedPrinter = (ZenvotiaButton)sender;
             ShowXMLPopup(NetworkPopupFile, MessageBoxButtons.OK);
             TheSettings.SaveNetworkSettings(SettingPath, NetworkSettingsFile);
-            ShowWhitelist();
+            ShowChosenPrinters(false);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace TortaVan
             TheSettings.RemotePrinters.Add(printer);
             AddNetworkButton(printer);
             TheSettings.SaveNetworkSettings(SettingPath, NetworkSettingsFile);
-            ShowWhitelist();
+            ShowChosenPrinters(false);
         }
 
         private void buttonDisconnect_Click(object sender, EventArgs e)
@@ -292,56 +292,57 @@ namespace TortaVan
 
         private void buttonWhiteListSelectAll_Click(object sender, EventArgs e)
         {
-            SetWhitelist(true);
+            ChoosePrinters(false, TheSettings.RemotePrinters, true);
         }
 
         private void buttonWhiteListSelectNone_Click(object sender, EventArgs e)
         {
-            SetWhitelist(false);
+            ChoosePrinters(false, TheSettings.RemotePrinters, false);
         }
 
-        private void SetWhitelist(bool visible)
+        /// <summary>
+        /// Chooses the printers on the Whitelist tab (the printer list shows them) or, with
+        /// scanAndPrint, on the Scan and Print tab (a scan prints on them when multiple printers
+        /// are on); saves the favourites and shows the lists again.
+        /// </summary>
+        private void ChoosePrinters(bool scanAndPrint, IEnumerable<Settings.RemotePrinter> printers, bool chosen)
         {
-            foreach (Settings.RemotePrinter printer in TheSettings.RemotePrinters)
+            foreach (Settings.RemotePrinter printer in printers)
             {
-                printer.VisiblePrinter = visible;
+                if (scanAndPrint)
+                {
+                    printer.ScanAndPrintVisible = chosen;
+                }
+                else
+                {
+                    printer.VisiblePrinter = chosen;
+                }
             }
-            WhitelistChanged();
-        }
-
-        /// <summary>
-        /// Tapping a printer on the Whitelist tab moves it to the other side.
-        /// </summary>
-        private void whitelistButton_Click(object sender, EventArgs e)
-        {
-            Settings.RemotePrinter printer = (Settings.RemotePrinter)((Control)sender).Tag;
-            printer.VisiblePrinter = !printer.VisiblePrinter;
-            WhitelistChanged();
-        }
-
-        private void WhitelistChanged()
-        {
             TheSettings.SaveNetworkSettings(SettingPath, NetworkSettingsFile);
-            ShowWhitelist();
-            ShowNetworkButtons();
+            ShowChosenPrinters(scanAndPrint);
+            if (!scanAndPrint)
+            {
+                ShowNetworkButtons();
+            }
         }
 
         /// <summary>
-        /// Whitelist tab: the favourites the printer list shows on the right, the others on the
-        /// left.
+        /// Whitelist tab or, with scanAndPrint, Scan and Print tab: the chosen favourites on the
+        /// right, the others on the left. Tapping a printer moves it to the other side.
         /// </summary>
-        private void ShowWhitelist()
+        private void ShowChosenPrinters(bool scanAndPrint)
         {
-            touchPanelVisiblePrinters.Controls.Clear();
-            touchPanelAvailablePrinters.Controls.Clear();
+            Panel chosenPanel = scanAndPrint ? touchPanelVisiblePrintersScanAndPrint : touchPanelVisiblePrinters;
+            Panel otherPanel = scanAndPrint ? touchPanelAvailablePrintersScanAndPrint : touchPanelAvailablePrinters;
+            chosenPanel.Controls.Clear();
+            otherPanel.Controls.Clear();
             foreach (Settings.RemotePrinter printer in TheSettings.RemotePrinters)
             {
-                Panel thePanel = printer.VisiblePrinter ? touchPanelVisiblePrinters : touchPanelAvailablePrinters;
+                Panel thePanel = (scanAndPrint ? printer.ScanAndPrintVisible : printer.VisiblePrinter) ? chosenPanel : otherPanel;
                 ZenvotiaButton theButton = new ZenvotiaButton();
                 theButton.Text = printer.Name;
-                theButton.Tag = printer;
                 theButton.Top = thePanel.Controls.Count * theButton.Height;
-                theButton.Click += whitelistButton_Click;
+                theButton.Click += (sender, e) => ChoosePrinters(scanAndPrint, new[] { printer }, !(scanAndPrint ? printer.ScanAndPrintVisible : printer.VisiblePrinter));
                 thePanel.Controls.Add(theButton);
             }
         }

@@ -49,7 +49,7 @@ namespace TortaVan
             radioButtonScanAndPrintLocal.Checked = TheSettings.ScanAndPrintUseLocalLabels;
             radioButtonScanAndPrintPrinter.Checked = !TheSettings.ScanAndPrintUseLocalLabels;
             ShowDeveloperButtons();
-            ShowScanAndPrintPrinters();
+            ShowChosenPrinters(true);
 
             // Mono stacks the header's labels over its buttons; raising each button in turn puts
             // them back in front, in the designer's order.
@@ -424,11 +424,11 @@ namespace TortaVan
         {
             if (tabControlSettingsPage.SelectedTab == tabPage3)
             {
-                ShowWhitelist();
+                ShowChosenPrinters(false);
             }
             else if (tabControlSettingsPage.SelectedTab == tabPage5)
             {
-                ShowScanAndPrintPrinters();
+                ShowChosenPrinters(true);
             }
         }
 
@@ -664,57 +664,12 @@ namespace TortaVan
 
         private void buttonWhiteListSelectAllScanAndPrint_Click(object sender, EventArgs e)
         {
-            SetScanAndPrintPrinters(true);
+            ChoosePrinters(true, TheSettings.RemotePrinters, true);
         }
 
         private void buttonWhiteListSelectNoneScanAndPrint_Click(object sender, EventArgs e)
         {
-            SetScanAndPrintPrinters(false);
-        }
-
-        private void SetScanAndPrintPrinters(bool chosen)
-        {
-            foreach (Settings.RemotePrinter printer in TheSettings.RemotePrinters)
-            {
-                printer.ScanAndPrintVisible = chosen;
-            }
-            ScanAndPrintPrintersChanged();
-        }
-
-        /// <summary>
-        /// Tapping a printer on the Scan and Print tab moves it to the other side.
-        /// </summary>
-        private void scanAndPrintButton_Click(object sender, EventArgs e)
-        {
-            Settings.RemotePrinter printer = (Settings.RemotePrinter)((Control)sender).Tag;
-            printer.ScanAndPrintVisible = !printer.ScanAndPrintVisible;
-            ScanAndPrintPrintersChanged();
-        }
-
-        private void ScanAndPrintPrintersChanged()
-        {
-            TheSettings.SaveNetworkSettings(SettingPath, NetworkSettingsFile);
-            ShowScanAndPrintPrinters();
-        }
-
-        /// <summary>
-        /// Scan and Print tab: the favourites a scan prints on when multiple printers are on, on
-        /// the right; the others on the left.
-        /// </summary>
-        private void ShowScanAndPrintPrinters()
-        {
-            touchPanelVisiblePrintersScanAndPrint.Controls.Clear();
-            touchPanelAvailablePrintersScanAndPrint.Controls.Clear();
-            foreach (Settings.RemotePrinter printer in TheSettings.RemotePrinters)
-            {
-                Panel thePanel = printer.ScanAndPrintVisible ? touchPanelVisiblePrintersScanAndPrint : touchPanelAvailablePrintersScanAndPrint;
-                ZenvotiaButton theButton = new ZenvotiaButton();
-                theButton.Text = printer.Name;
-                theButton.Tag = printer;
-                theButton.Top = thePanel.Controls.Count * theButton.Height;
-                theButton.Click += scanAndPrintButton_Click;
-                thePanel.Controls.Add(theButton);
-            }
+            ChoosePrinters(true, TheSettings.RemotePrinters, false);
         }
 
         /// <summary>
