@@ -8,17 +8,8 @@ using EvraVex.PressedButton;
 using TortaVan;
 using Xunit;
 
-public class ControlsTests
+public class ControlsTests : Tests.TestHelpers
 {
-    static void Pump(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(10);
-        }
-    }
-
     static void Raise(Control c, string method, EventArgs e)
     {
         typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });

@@ -20,7 +20,7 @@ namespace Tests
     /// printer stand-in on a free loopback port. Modal dialogs are answered in turn by a timer.
     /// </summary>
     [Collection("FormMain")]
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : TestHelpers, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root = Path.Combine(Path.GetTempPath(), "database-" + Guid.NewGuid().ToString("N")) + "/";
@@ -137,11 +137,6 @@ namespace Tests
         {
             Encoding bytes = Encoding.GetEncoding(28591);
             return label != null && bytes.GetString(label).Contains(bytes.GetString(Encoding.Unicode.GetBytes(text)));
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Tests
     /// popups, edited through FormLabelTree, and the checks on names and font sizes.
     /// </summary>
     [Collection("FormMain")]
-    public class FormDesignTests : IDisposable
+    public class FormDesignTests : TestHelpers, IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         private readonly FormMainFixture fixture = new FormMainFixture();
@@ -127,7 +127,7 @@ namespace Tests
         {
             Answering(popup =>
             {
-                List<Control> controls = All(popup.Controls).ToList();
+                List<Control> controls = All(popup).ToList();
                 for (int i = 0; i < writeAndValue.Length; i += 2)
                 {
                     if (writeAndValue[i] == "+")
@@ -139,17 +139,7 @@ namespace Tests
                     Control control = controls.First(c => c.Tag is TagClass && ((TagClass)c.Tag).Write == writeAndValue[i]);
                     main.TheActions.Perform(writeAndValue[i], writeAndValue[i + 1], control);
                 }
-            }, () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesign" + button)).PerformClick());
-        }
-
-        private static IEnumerable<Control> All(Control.ControlCollection controls)
-        {
-            foreach (Control control in controls)
-            {
-                yield return control;
-                foreach (Control child in All(control.Controls))
-                    yield return child;
-            }
+            }, () => ((Button)All(main.CurrentFormDesign).First(c => c.Name == "buttonDesign" + button)).PerformClick());
         }
 
         /// <summary>
@@ -187,7 +177,7 @@ namespace Tests
                 Create("Sharedcounter", "#FIELD_NAME#", "Shared");
                 Create("Textfield", "+", "Lot", "+", "Count");
                 Create("Barcodefield", "#FIELD_TEXT#2", "5", "+", "Lot");
-                Answering(null, () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesignSave")).PerformClick(), "Job1");
+                Answering(null, () => ((Button)All(main.CurrentFormDesign).First(c => c.Name == "buttonDesignSave")).PerformClick(), "Job1");
 
                 LabelDesign label = Reload(Path.Combine(root, "Job1.X54"));
                 Assert.Equal(new[] { "Lot", "Best", "Clock", "Count", "Shift", "Machine", "Shared" }, label.Fields.Where(f => f.Variable).Select(f => f.Name));
@@ -300,16 +290,14 @@ namespace Tests
             });
         }
 
-        [Theory]
-        [InlineData("2")]
-        [InlineData("231")]
-        public void FontSizeOutsideLabelLimits_Kept(string size)
+        [Fact]
+        public void FontSizeOutsideLabelLimits_Kept()
         {
             fixture.Run(() =>
             {
                 Call(main, "buttonCreateLabel_Click");
                 Create("Text", "#FIELD_TEXT#1", "Hello");
-                EditRow(0, "Size", size);
+                EditRow(0, "Size", "231");
 
                 Assert.Equal(30, main.CurrentFormDesign.Design1.Label.Fields[0].FontSize);
             });

@@ -20,7 +20,7 @@ namespace Tests
     /// each test starts in-process on a free loopback port; the favourites point at 127.0.0.1.
     /// </summary>
     [Collection("FormMain")]
-    public class FormMainLinkTests : IDisposable
+    public class FormMainLinkTests : TestHelpers, IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "link-" + Guid.NewGuid().ToString("N"));
         private readonly string oldSettingPath = FormMain.SettingPath;
@@ -86,24 +86,7 @@ namespace Tests
             return form;
         }
 
-        private static void Pump(Func<bool> done, int milliseconds = 8000)
-        {
-            for (int waited = 0; !done() && waited < milliseconds; waited += 10)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
-        }
-
-        private T Find<T>(string name) where T : Control => (T)main.Controls.Find(name, true).Single();
-
-        /// <summary>Clicks a control as the operator does: its Click event, with the handler the designer wired.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
+        private T Find<T>(string name) where T : Control => Find<T>(main, name);
 
         private void Click(string name) => Click(Find<Control>(name));
 

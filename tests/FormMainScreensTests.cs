@@ -19,7 +19,7 @@ namespace Tests
     /// the test's own.
     /// </summary>
     [Collection("FormMain")]
-    public class FormMainScreensTests : IDisposable
+    public class FormMainScreensTests : TestHelpers, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly FormMainFixture fixture = new FormMainFixture();
@@ -87,11 +87,6 @@ namespace Tests
             return page;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
         /// Runs the action and answers each popup it opens, newest first: a string is typed on
         /// the keyboard and OK pressed, a DialogResult closes the popup, an action is run on it.
@@ -154,11 +149,6 @@ namespace Tests
             Assert.False(leftOpen, "a popup is left open");
             Assert.Empty(left);
             return shown;
-        }
-
-        private static void Click(Control theControl)
-        {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(theControl, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Stubs;
 using TortaVan;
@@ -21,7 +20,7 @@ namespace Tests
     /// in-process.
     /// </summary>
     [Collection("FormMain")]
-    public class FormMainSetupTests : IDisposable
+    public class FormMainSetupTests : TestHelpers, IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "setup-" + Guid.NewGuid().ToString("N"));
         private readonly string oldSettingPath = FormMain.SettingPath;
@@ -95,25 +94,9 @@ namespace Tests
             main = Start();
         }
 
-        private static void Pump(Func<bool> done, int milliseconds = 8000)
-        {
-            for (int waited = 0; !done() && waited < milliseconds; waited += 10)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
-        }
-
-        private T Find<T>(string name) where T : Control => (T)main.Controls.Find(name, true).Single();
+        private T Find<T>(string name) where T : Control => Find<T>(main, name);
 
         private void Click(string name) => Click(Find<Control>(name));
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
 
         private void Check(string name, bool on) => Find<CheckBox>(name).Checked = on;
 

@@ -24,7 +24,7 @@ namespace Tests
     /// stand-in on a free loopback port; file dialogs are answered through their file name box.
     /// </summary>
     [Collection("FormProfile")]
-    public class FormProfileTests : IDisposable
+    public class FormProfileTests : TestHelpers, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root = Path.Combine(Path.GetTempPath(), "formprofile-" + Guid.NewGuid().ToString("N")) + "/";
@@ -109,7 +109,7 @@ namespace Tests
         /// </summary>
         private void Click(string button)
         {
-            Raise(Get<Control>(button), "OnClick", EventArgs.Empty);
+            Click(Get<Control>(button));
         }
 
         private void Check(string radio)
@@ -124,11 +124,6 @@ namespace Tests
         }
 
         private string Log => Get<TextBox>("textBoxLog").Text;
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
 
         /// <summary>
         /// Clicks a button whose handler opens a file dialog, and answers it with the given path.

@@ -25,7 +25,7 @@ namespace Tests
     /// clients of other runs on this machine neither answer nor register here.
     /// </summary>
     [Collection("Watchdog")]
-    public class WatchdogTests : IDisposable
+    public class WatchdogTests : TestHelpers, IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         FormWatchDog form;
@@ -56,17 +56,6 @@ namespace Tests
         void PingRound()
         {
             typeof(FormWatchDog).GetMethod("timerPing_Tick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        static bool Pump(Func<bool> done, int seconds = 20)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
         }
 
         FormWatchDog Start()
@@ -151,7 +140,7 @@ namespace Tests
 
             PingRound();
 
-            Assert.True(Pump(() => Said(first, "PING") && Said(second, "PING"), 5));
+            Assert.True(Pump(() => Said(first, "PING") && Said(second, "PING"), 5000));
             Assert.Equal(0, Count("CLIENT_NO_RESPONSE"));
         }
 
