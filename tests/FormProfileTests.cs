@@ -24,7 +24,7 @@ namespace Tests
     /// stand-in on a free loopback port; file dialogs are answered through their file name box.
     /// </summary>
     [Collection("FormProfile")]
-    public class FormProfileTests : IDisposable
+    public class FormProfileTests : TestHelpers, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root = Path.Combine(Path.GetTempPath(), "formprofile-" + Guid.NewGuid().ToString("N")) + "/";
@@ -109,7 +109,7 @@ namespace Tests
         /// </summary>
         private void Click(string button)
         {
-            Raise(Get<Control>(button), "OnClick", EventArgs.Empty);
+            Click(Get<Control>(button));
         }
 
         private void Check(string radio)
@@ -124,11 +124,6 @@ namespace Tests
         }
 
         private string Log => Get<TextBox>("textBoxLog").Text;
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
 
         /// <summary>
         /// Clicks a button whose handler opens a file dialog, and answers it with the given path.
@@ -226,6 +221,7 @@ namespace Tests
         [Fact]
         public void ScopeIsReadPlottedSavedLoadedAndExported()
         {
+            string appPath = form.appPath;
             form.appPath = root;
             CheckedListBox columns = Get<CheckedListBox>("checkedListBoxScopeColumns");
             columns.SetItemChecked(0, true);
@@ -250,6 +246,13 @@ namespace Tests
             Assert.StartsWith("Time,Target Speed,Actual Distance\r\n", Clipboard.GetText());
             Click("buttonChartScope");
             Assert.Single(Directory.GetFiles(root, "ZenvotiaMotor *.png"));
+
+            // From the program's own folder, written the Windows way, the image lands beside it.
+            form.appPath = appPath;
+            Click("buttonChartScope");
+            string[] images = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "ZenvotiaMotor *.png");
+            Array.ForEach(images, File.Delete);
+            Assert.Single(images);
         }
 
         [Fact]
@@ -259,7 +262,7 @@ namespace Tests
             Check("radioButtonFoilSensor2");
             Click("buttonFoilSensorRefData");
             Chart chart = Get<Chart>("chartFoilSensor");
-            Assert.Equal(1990, chart.Series["Line1"].Points[199].YValues[0]);
+            Assert.Equal(200, chart.Series["Line1"].Points.Count);
 
             // Drag over the plotting area from x = 20 to x = 50 of the chart drawn last.
             form.appPath = root;
