@@ -228,6 +228,13 @@ namespace Tests
         [Fact]
         public void ChoicesOnTheDatabasePageAreStoredWithTheLabel()
         {
+            // The page opens from the designer's database-variable popup.
+            Panel variable = new Panel();
+            XMLParsing.LoadXMLFile("DesignDatabase.xml", variable.Controls, true);
+            bool opened = false;
+            Answering(() => main.dynButton_Click(All(variable).First(c => (c.Tag as TagClass)?.Write == "#LOAD#Database.xml"), EventArgs.Empty),
+                Close<Form>(f => opened = f.Controls.ContainsKey("comboBoxTable")));
+            Assert.True(opened);
             FormDesign design = new FormDesign();
             Panel page = new Panel();
             page.Controls.Add(new Panel());
@@ -238,7 +245,9 @@ namespace Tests
             Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
             ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
             Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
-            Perform("#SELECT_TABLE#", "0", tables);
+            // The operator picks the first table of the refilled list.
+            tables.GetType().GetMethod("OnMouseDown", Any).Invoke(tables, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            tables.SelectedIndex = 0;
             Assert.Equal(4, Find("panelFieldList").Controls.Count);
 
             Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));

@@ -144,7 +144,8 @@ namespace TortaVan
         {
             ZenvotiaComboBox theCombo = (ZenvotiaComboBox)sender;
             pressedComboBox = theCombo;
-            pressedComboIndex = theCombo.SelectedIndex;
+            // The item shown, not SelectedIndex: a list refilled by DoUpdate keeps its old index.
+            pressedComboIndex = theCombo.Items.IndexOf(theCombo.Text);
             theCombo.SelectButtonBackColor = System.Drawing.Color.PowderBlue;
         }
 
