@@ -228,6 +228,7 @@ namespace Tests
         [Fact]
         public void ChoicesOnTheDatabasePageAreStoredWithTheLabel()
         {
+            FormDesign design = new FormDesign();
             // The page opens from the designer's database-variable popup.
             Panel variable = new Panel();
             XMLParsing.LoadXMLFile("DesignDatabase.xml", variable.Controls, true);
@@ -235,7 +236,6 @@ namespace Tests
             Answering(() => main.dynButton_Click(All(variable).First(c => (c.Tag as TagClass)?.Write == "#LOAD#Database.xml"), EventArgs.Empty),
                 Close<Form>(f => opened = f.Controls.ContainsKey("comboBoxTable")));
             Assert.True(opened);
-            FormDesign design = new FormDesign();
             Panel page = new Panel();
             page.Controls.Add(new Panel());
             XMLParsing.LoadXMLFile("Database.xml", page.Controls, true);
