@@ -95,7 +95,16 @@ namespace Tests
                         if (form is FormKeyboard)
                         {
                             prompts.Add(((FormKeyboard)form).labelUserPrompt.Text);
-                            ((FormKeyboard)form).textBoxUserEntry.Text = texts.Dequeue();
+                            // Typed key by key, through the keyboard's own key filter.
+                            TextBox entry = ((FormKeyboard)form).textBoxUserEntry;
+                            entry.Text = string.Empty;
+                            foreach (char key in texts.Dequeue() ?? string.Empty)
+                            {
+                                KeyPressEventArgs press = new KeyPressEventArgs(key);
+                                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { press });
+                                if (!press.Handled)
+                                    entry.AppendText(key.ToString());
+                            }
                         }
                         else if (form.GetType().Name == "MessageBoxForm")
                             messageBoxes++;
@@ -180,7 +189,9 @@ namespace Tests
                 Create("Text", "#FIELD_TEXT#1", "Hello");
                 Create("Textvariable", "#FIELD_NAME#", "Lot", "#FIELD_TEXT#1", "Lot number", "#FIELD_TEXT#2", "A1", "#FIELD_TEXT#3", "6");
                 Create("Date", "#FIELD_NAME#", "Best", "#FIELD_TEXT#2", "30", "#FIELD_TEXT#3", "Days to best before");
-                Create("Time", "#FIELD_NAME#", "Clock");
+                // The name is typed on the keyboard of the popup's name box.
+                Answering(popup => main.dynTextBox_Click(popup.Controls.Find("textBoxDesign80", true).Single(), EventArgs.Empty),
+                    () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesignTime")).PerformClick(), "Clock");
                 Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
                 Create("Shiftcode", "#FIELD_NAME#", "Shift");
                 Create("ID", "#FIELD_NAME#", "Machine");

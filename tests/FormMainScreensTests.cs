@@ -385,6 +385,7 @@ namespace Tests
                 restart = main.languageRestart && main.timerShutDown.Enabled;
                 main.timerShutDown.Enabled = main.languageRestart = false;
                 XMLParsing.LoadXMLFile("System.xml", german.Controls, true);
+                XMLParsing.LoadXMLFile("Print.xml", german.Controls, true);
                 main.TheSettings.Language = "ENGLISH";
                 main.TheSettings.ShortLanguage = "ENGL";
                 // Showing the language again is no new choice.
@@ -393,6 +394,7 @@ namespace Tests
             Assert.True(restart);
             Assert.Contains("LANGUAGE=DEUTSCH", File.ReadAllText(fixture.SettingDir + "Settings.txt"));
             Assert.Equal("Sprache", Find<Label>(german, "labelLanguage").Text);
+            Assert.Equal("Druckgeschwindigkeit (m/min)", Find<Label>(german, "labelSpeed").Text);
             Assert.False(main.timerShutDown.Enabled);
         }
 
