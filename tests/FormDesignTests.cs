@@ -181,7 +181,7 @@ namespace Tests
                 Create("Date", "#FIELD_NAME#", "Best", "#FIELD_TEXT#2", "30", "#FIELD_TEXT#3", "Days to best before");
                 // The name is typed on the keyboard of the popup's name box.
                 Answering(popup => main.dynTextBox_Click(popup.Controls.Find("textBoxDesign80", true).Single(), EventArgs.Empty),
-                    () => ((Button)All(main.CurrentFormDesign.Controls).First(c => c.Name == "buttonDesignTime")).PerformClick(), "Clock");
+                    () => ((Button)All(main.CurrentFormDesign).First(c => c.Name == "buttonDesignTime")).PerformClick(), "Clock");
                 Create("Counter", "#FIELD_NAME#", "Count", "#FIELD_TEXT#1", "5", "#FIELD_TEXT#2", "100", "#FIELD_TEXT#5", "Next number");
                 Create("Shiftcode", "#FIELD_NAME#", "Shift");
                 Create("ID", "#FIELD_NAME#", "Machine");
