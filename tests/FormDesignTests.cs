@@ -95,16 +95,7 @@ namespace Tests
                         if (form is FormKeyboard)
                         {
                             prompts.Add(((FormKeyboard)form).labelUserPrompt.Text);
-                            // Typed key by key, through the keyboard's own key filter.
-                            TextBox entry = ((FormKeyboard)form).textBoxUserEntry;
-                            entry.Text = string.Empty;
-                            foreach (char key in texts.Dequeue() ?? string.Empty)
-                            {
-                                KeyPressEventArgs press = new KeyPressEventArgs(key);
-                                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { press });
-                                if (!press.Handled)
-                                    entry.AppendText(key.ToString());
-                            }
+                            TypeOnKeyboard((FormKeyboard)form, texts.Dequeue());
                         }
                         else if (form.GetType().Name == "MessageBoxForm")
                             messageBoxes++;

@@ -47,7 +47,7 @@ namespace Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     popups.Add(f.GetType().Name + ": " + (f is FormKeyboard ? ((FormKeyboard)f).labelUserPrompt.Text : text != null ? text.GetValue(f) : f.Text));
                     if (f is FormKeyboard && typed.Count > 0)
-                        ((FormKeyboard)f).textBoxUserEntry.Text = typed.Dequeue();
+                        TypeOnKeyboard((FormKeyboard)f, typed.Dequeue());
                     onPopup(f);
                     f.DialogResult = DialogResult.OK;
                 }
@@ -127,11 +127,13 @@ namespace Tests
 
             // The right-click popup shows the favourite; its fields and buttons act through these actions.
             string shown = null;
-            onPopup = f => shown = f.Controls["textBoxFavouriteIP"]?.Text;
+            Control nameBox = null;
+            onPopup = f => { shown = f.Controls["textBoxFavouriteIP"]?.Text; nameBox = f.Controls["textBoxFavouriteName"]; };
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(NetworkButtons[1], new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
             Pump(() => shown != null);
             Assert.Equal("127.0.0.2", shown);
-            main.TheActions.Perform("#NETWORK_FAVOURITE_NAME#", "Line 2b", null);
+            typed.Enqueue("Line 2b");
+            main.dynTextBox_Click(nameBox, EventArgs.Empty);
             main.TheActions.Perform("#NETWORK_FAVOURITE_IP#", "127.0.0.3", null);
             main.TheActions.Perform("#NETWORK_FAVOURITE_MAC#", "00-11-22-33-44-55", null);
             main.rightClickedPrinter = NetworkButtons[0];

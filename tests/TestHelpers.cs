@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using TortaVan;
 
 namespace Tests
 {
@@ -39,6 +40,22 @@ namespace Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types text into the keyboard popup key by key, through the keyboard's own key filter.
+        /// </summary>
+        protected static void TypeOnKeyboard(FormKeyboard keyboard, string text)
+        {
+            TextBox entry = keyboard.textBoxUserEntry;
+            entry.Text = string.Empty;
+            foreach (char key in text ?? string.Empty)
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(key);
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { press });
+                if (!press.Handled)
+                    entry.AppendText(key.ToString());
+            }
         }
 
         /// <summary>
