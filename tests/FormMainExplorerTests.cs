@@ -318,6 +318,7 @@ namespace Tests
             Click("buttonCopyGraphic");
             Click("buttonListGraphics");
             Assert.Equal(new[] { "p.png", "q.jpg", "r.bmp" }, Listed("localGraphic"));
+            Assert.True(((PictureBox)typeof(ZenvotiaFile).GetField("imageBoxPreview", Private).GetValue(Get<ZenvotiaFile>("localGraphic"))).Visible);
             Click("buttonDeleteGraphics");
             Tick("localGraphic", "p.png", "r.bmp");
             Click("buttonDeleteGraphic", DialogResult.Yes);

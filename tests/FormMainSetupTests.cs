@@ -208,6 +208,7 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(label), printer.LastLabel);
             Assert.Equal(new[] { "Batch 42", "ABC" }, new[] { printer.TextFields["1"], printer.TextFields["2"] });
             Assert.False(File.Exists(Path.Combine(drop, "job.dat")));
+            Assert.Equal(new[] { "L " + File.ReadAllBytes(label).Length, "UPDATE_TEXT_FIELD 1 | UNICODE_TEXT=Batch 42", "UPDATE_TEXT_FIELD 2 | UNICODE_TEXT=ABC" }, printer.Received);
 
             Click("buttonDropPrintClearLog");
             Assert.Empty(log.Items);
@@ -258,6 +259,8 @@ namespace Tests
             list.SelectedIndex = 0;
             Click("buttonMultiLabelDelete");
             Assert.Equal(new[] { "first.T53C" }, list.Items.Cast<string>().Select(Path.GetFileName));
+            typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>("tabPage4"), new object[] { EventArgs.Empty });
+            Assert.Single(list.Items);
 
             typed.Enqueue("Morning.QDM");
             Click("buttonMultiLabelOpen");
@@ -286,6 +289,14 @@ namespace Tests
             typed.Enqueue("NOPE");
             Click("buttonScanABarcode");
             Assert.Contains("NOPE", popups.Last());
+            File.WriteAllText(Path.Combine(printer.Folder, "NANDFlash", "QiCControl", "Labels", "XYZ9.T53C"), "LABEL_TITLE Own\r\n");
+            Find<RadioButton>("radioButtonScanAndPrintPrinter").Checked = true;
+            Click("radioButtonScanAndPrintPrinter");
+            typed.Enqueue("xyz9");
+            Click("buttonScanABarcode");
+            Assert.Equal("LABEL_TITLE Own\r\n", Encoding.ASCII.GetString(printer.LastLabel));
+            Find<RadioButton>("radioButtonScanAndPrintLocal").Checked = true;
+            Click("radioButtonScanAndPrintLocal");
 
             Favourite("Line 2");
             Favourite("Line 3", false);

@@ -499,17 +499,14 @@ namespace TortaVan
         #region Multiple Labels
 
         /// <summary>
-        /// The list open on the tab is read again, so it shows the file as it is now.
+        /// The folder of the .QDM lists is made ready; the open list is not read again here, as
+        /// Mono raises Enter on every focus change inside the page, so its edits stay until Save.
         /// </summary>
         private void tabPage4_Enter(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(TheSettings.MultiLabelsDirectory))
             {
                 Directory.CreateDirectory(TheSettings.MultiLabelsDirectory);
-            }
-            if (File.Exists(multiLabelFile))
-            {
-                ShowMultiLabelList(multiLabelFile);
             }
         }
 
@@ -718,9 +715,10 @@ namespace TortaVan
         }
 
         /// <summary>
-        /// A scanned code names a label in the labels folder (the name with or without its
-        /// extension); the label goes to the connected printer, or with multiple printers on to
-        /// every printer chosen on the Scan and Print tab.
+        /// A scanned code names a label in the labels folder, or with "Printer files" one of the
+        /// printer's own label files (the name with or without its extension); the label goes to
+        /// the connected printer, or with multiple printers on to every printer chosen on the Scan
+        /// and Print tab.
         /// </summary>
         private void buttonScanABarcode_Click(object sender, EventArgs e)
         {
@@ -738,7 +736,7 @@ namespace TortaVan
                 return;
             }
 
-            string label = TheSettings.ScanAndPrintUseLocalLabels ? FindScannedLabel(code) : null;
+            string label = TheSettings.ScanAndPrintUseLocalLabels ? FindScannedLabel(code) : code;
             if (label == null)
             {
                 ShowPopupMessage(LanguageString[CannotOpenFile], code, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -747,7 +745,7 @@ namespace TortaVan
 
             if (!TheSettings.ScanAndPrintSendToMultiplePrinters)
             {
-                DownloadFile(label, Comms);
+                ScanAndPrint(label, Comms);
                 return;
             }
             foreach (Settings.RemotePrinter printer in TheSettings.RemotePrinters.Where(x => x.ScanAndPrintVisible))
@@ -756,7 +754,7 @@ namespace TortaVan
                 link.Buffer = new byte[CommsBufferSize];
                 if (link.OpenTCPPort(printer.IP, textBoxPort.Text))
                 {
-                    DownloadFile(label, link);
+                    ScanAndPrint(label, link);
                     link.CloseTCPPort();
                 }
                 else
@@ -764,6 +762,28 @@ namespace TortaVan
                     ShowPopupMessage(TCPErrorTitle, printer.Name + " " + printer.IP + ":" + textBoxPort.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// A local label is sent; otherwise the printer is told to load its label file that the
+        /// code names, as READ_FILES= lists its labels folder.
+        /// </summary>
+        private void ScanAndPrint(string label, DataLayer link)
+        {
+            if (TheSettings.ScanAndPrintUseLocalLabels)
+            {
+                DownloadFile(label, link);
+                return;
+            }
+            link.WriteUnicodeMessage("READ_FILES=", TheSettings.RemoteLabels);
+            string name = !link.ReadMessage(link.CommsTimeout) ? null : MiscUtils.ZenvotiaUnicodeMessage('=', link.Buffer, 0).Split(',')
+                .FirstOrDefault(x => string.Equals(x, label, StringComparison.OrdinalIgnoreCase) || string.Equals(Path.GetFileNameWithoutExtension(x), label, StringComparison.OrdinalIgnoreCase));
+            if (name == null)
+            {
+                ShowPopupMessage(LanguageString[CannotOpenFile], label, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            link.WriteUnicodeMessage("LOAD_LABEL=", TheSettings.RemoteLabels + name);
         }
 
         private string FindScannedLabel(string code)

@@ -51,6 +51,11 @@ namespace TortaVan
         public ZenvotiaFileWatcher(DataLayer theComms)
         {
             TCPComms   = theComms;
+
+            // Add event handlers.
+            watcher.Created += new FileSystemEventHandler(OnCreated);
+            watcher.Changed += new FileSystemEventHandler(OnChanged);
+            watcher.Deleted += new FileSystemEventHandler(OnDeleted);
         }
 
         /// <summary>
@@ -61,8 +66,6 @@ namespace TortaVan
         /// <param name="theFilter"></param>
         public void SetupFileEvents(bool theActive, string thePath, string theFilter, string theSeparator)
         {
-            // Handlers are added on every call, so calling this more than once makes each change
-            // fire OnChanged several times.
             ClearLog();
             separator = theSeparator;
 
@@ -87,11 +90,6 @@ namespace TortaVan
             {
                 watcher.Filter = "*.*";
             }
-
-            // Add event handlers.
-            watcher.Created += new FileSystemEventHandler(OnCreated);
-            watcher.Changed += new FileSystemEventHandler(OnChanged);
-            watcher.Deleted += new FileSystemEventHandler(OnDeleted);
 
             isWatching = theActive;
             // Only write and creation time changes raise events; renames into the folder are not
