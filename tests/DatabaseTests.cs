@@ -224,42 +224,63 @@ namespace Tests
         public void ChoicesOnTheDatabasePageAreStoredWithTheLabel()
         {
             FormDesign design = new FormDesign();
-            // The page opens from the designer's database-variable popup.
+            // The page opens from the designer's database-variable popup, and the choices are made on it.
             Panel variable = new Panel();
             XMLParsing.LoadXMLFile("DesignDatabase.xml", variable.Controls, true);
-            bool opened = false;
-            Answering(() => main.dynButton_Click(All(variable).First(c => (c.Tag as TagClass)?.Write == "#LOAD#Database.xml"), EventArgs.Empty),
-                Close<Form>(f => opened = f.Controls.ContainsKey("comboBoxTable")));
-            Assert.True(opened);
-            Panel page = new Panel();
-            page.Controls.Add(new Panel());
-            XMLParsing.LoadXMLFile("Database.xml", page.Controls, true);
+            Form page = null;
+            Exception failed = null;
             Control Find(string name) => All(page).First(c => c.Name == name);
-
-            Answering(() => Perform("#SELECT_DATABASE#", "0", Find("buttonSelectAccess")), OpenFile(data));
-            Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
-            ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
-            Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
-            // The operator picks the first table of the refilled list.
-            tables.GetType().GetMethod("OnMouseDown", Any).Invoke(tables, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-            tables.SelectedIndex = 0;
-            Assert.Equal(4, Find("panelFieldList").Controls.Count);
-
-            Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));
-            Assert.Equal(new[] { "Id", "Serial", "Name", "Used" }, FormDesign.databaseLink.selectedFieldsList);
-            Perform("#SELECT_NONE_FIELDS#", "0", Find("buttonNoFields"));
-            Assert.Empty(Find("panelSelectedFieldList").Controls);
-            foreach (string field in new[] { "Serial", "Name" })
+            // The choices open dialogs of their own, so they run once this step has returned.
+            Answering(() => main.dynButton_Click(All(variable).First(c => (c.Tag as TagClass)?.Write == "#LOAD#Database.xml"), EventArgs.Empty), dialog =>
             {
-                Control button = Find("panelFieldList").Controls.Cast<Control>().First(b => b.Text == field);
-                button.GetType().GetMethod("OnMouseUp", Any).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
-            }
-            Perform("#SELECT_FILTER#", "1", Find("comboBoxFilter"));
-            Perform("#ENABLE_FILTER#", "0", Find("checkBoxEnableFilter"));
-            ((ZenvotiaComboBox)Find("comboBoxSelectionMode")).SelectedIndex = 0;
-            Perform("#SELECTION_MODE#", "0", Find("comboBoxSelectionMode"));
-            Answering(() => Perform("#DATABASE_LOGIN#", "0", Find("buttonDatabaseLogin")),
-                Close<FormLogin>(f => { f.textBoxUserName.Text = "operator"; f.textBoxPassword.Text = "secret"; }));
+                page = dialog;
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Answering(() => Perform("#SELECT_DATABASE#", "0", Find("buttonSelectAccess")), OpenFile(data));
+                        Assert.Equal("Parts.accdb", Find("labelDatabaseName").Text);
+                        ZenvotiaComboBox tables = (ZenvotiaComboBox)Find("comboBoxTable");
+                        Assert.Equal(new[] { "Parts" }, tables.Items.Cast<string>());
+                        // The operator picks the first table of the refilled list.
+                        tables.GetType().GetMethod("OnMouseDown", Any).Invoke(tables, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                        tables.SelectedIndex = 0;
+                        Assert.Equal(4, Find("panelFieldList").Controls.Count);
+
+                        Perform("#SELECT_ALL_FIELDS#", "0", Find("buttonAllFields"));
+                        Assert.Equal(new[] { "Id", "Serial", "Name", "Used" }, FormDesign.databaseLink.selectedFieldsList);
+                        Perform("#SELECT_NONE_FIELDS#", "0", Find("buttonNoFields"));
+                        Assert.Empty(Find("panelSelectedFieldList").Controls);
+                        foreach (string field in new[] { "Serial", "Name" })
+                        {
+                            Control button = Find("panelFieldList").Controls.Cast<Control>().First(b => b.Text == field);
+                            button.GetType().GetMethod("OnMouseUp", Any).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                        }
+                        Perform("#SELECT_FILTER#", "1", Find("comboBoxFilter"));
+                        Perform("#ENABLE_FILTER#", "0", Find("checkBoxEnableFilter"));
+                        ((ZenvotiaComboBox)Find("comboBoxSelectionMode")).SelectedIndex = 0;
+                        Perform("#SELECTION_MODE#", "0", Find("comboBoxSelectionMode"));
+                        Answering(() => Perform("#DATABASE_LOGIN#", "0", Find("buttonDatabaseLogin")),
+                            Close<FormLogin>(f => { f.textBoxUserName.Text = "operator"; f.textBoxPassword.Text = "secret"; }));
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                    }
+                    Close<Form>()(dialog);
+                }));
+                return true;
+            });
+            Assert.True(failed == null, failed?.ToString());
+
+            // Back on the variable popup the column list holds the chosen fields; the operator picks one.
+            ZenvotiaComboBox columns = (ZenvotiaComboBox)All(variable).First(c => c.Name == "comboBoxDesignColumn");
+            Assert.Equal(new[] { "Serial", "Name" }, columns.Items.Cast<string>());
+            columns.GetType().GetMethod("OnMouseDown", Any).Invoke(columns, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            columns.SelectedIndex = 1;
+            FormDesign.CreateName = "Part";
+            design.VarDatabaseFieldClick();
+            Assert.Equal("@DATABASE@Name", design.Design1.Label.FindVariableShape("Part").Text);
 
             Assert.True(design.Design1.Label.SaveLabel(root + "Db.T53C", "Db.T53C", true));
             new FormDesign();

@@ -160,6 +160,20 @@ namespace Tests
             combo.SelectedIndex = index;
         }
 
+        /// <summary>
+        /// The hour and minute rows under the middle of each column's selection band, as the
+        /// operator reads them.
+        /// </summary>
+        private static string Band(Control timePicker)
+        {
+            return string.Join(":", timePicker.Controls.Cast<EvraVex.DatePicker.UIPicker>().Select(column =>
+            {
+                Control rows = column.Controls[0];
+                int middle = column.pnlMiddle.Top + column.pnlMiddle.Height / 2 - rows.Top;
+                return rows.Controls.Cast<Control>().Single(row => row.Top <= middle && middle < row.Bottom).Text;
+            }));
+        }
+
         private string Read(string key)
         {
             string value;
@@ -255,15 +269,20 @@ namespace Tests
         {
             TabPage system = Show("tabPageSystem");
             DateTime shown = DateTime.MinValue;
+            List<string> times = new List<string>();
             Act(() => Click(Find<ZenvotiaButton>(system, "buttonDate")), (Action<Form>)(popup =>
             {
                 FormDateTimePopup dates = (FormDateTimePopup)popup;
                 shown = dates.datePicker1.SelectedDate;
+                times.AddRange(new[] { dates.timePicker1.SelectedTime, Band(dates.timePicker1) });
                 dates.datePicker1.SelectedDate = new DateTime(2030, 5, 6);
                 dates.timePicker1.SelectedTime = "07:08";
+                times.Add(Band(dates.timePicker1));
                 dates.DialogResult = DialogResult.OK;
             }));
             Assert.Equal(DateTime.Today, shown.Date);
+            // The hour and minute rows in the selection band are the time that is sent.
+            Assert.Equal(new[] { times[0], times[0], "07:08" }, times);
             Assert.Equal("06/05/2030", Find<Label>(system, "labelDateValue").Text);
             Assert.StartsWith("07:08", Find<Label>(system, "labelTimeValue").Text);
 
@@ -307,6 +326,21 @@ namespace Tests
             Assert.Equal(new[] { "Black.ink", "Blue.ink" }, profiles.Items.Take(2));
             fixture.Run(() => Choose(profiles, 1));
             Assert.Equal("Blue.ink", Read("CURRENT_INK"));
+            // A connected X18's head variant, read with its other head values, gives its drop size; with none it has none.
+            printer.Values["HEAD_MODEL"] = "X18";
+            printer.Values["HEAD_TYPE"] = "INKJET";
+            foreach (string[] variant in new[] { new[] { "XJ128-80", "80 pl" }, new[] { "", "0 pl" } })
+            {
+                printer.Values["HEAD_VARIANT"] = variant[0];
+                Panel x18 = new Panel();
+                fixture.Run(() =>
+                {
+                    typeof(FormMain).GetMethod("networkButton_Click", Any).Invoke(main, new object[] { new ZenvotiaButton { Tag = new Settings.RemotePrinter("X18", "127.0.0.1", "", true, true) }, EventArgs.Empty });
+                    XMLParsing.LoadXMLFile("InkCost.xml", x18.Controls, true);
+                    main.UpdatePage(x18.Controls);
+                });
+                Assert.Equal(variant[1], Find<Label>(x18, "labelDropSizeValue").Text);
+            }
         }
 
         [Fact]

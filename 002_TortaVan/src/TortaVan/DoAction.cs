@@ -817,13 +817,20 @@ namespace TortaVan
 
         public void ActionLoadXML()
         {
-            // The XML file name follows "#LOAD#" in the command.
+            // The XML file name follows "#LOAD#" in the command. ActionControl changes while the
+            // loaded popup runs, so the control that sent this is kept.
+            Control sender = ActionControl;
             theMain.ShowXMLPopup(ActionCommand.Substring("#LOAD#".Length), MessageBoxButtons.OK);
 
             //// After loading a new XML all must refresh
             if (theMain.tabControlCentrePages.SelectedIndex != 0) // no need if we are on Design page
             {
                 theMain.UpdatePage(theMain.tabControlCentrePages.TabPages[theMain.tabControlCentrePages.SelectedIndex].Controls);
+            }
+            // A popup that sent this is refreshed too.
+            if (sender.FindForm() != theMain)
+            {
+                theMain.UpdatePage(sender.Parent.Controls);
             }
 
         }

@@ -22,7 +22,7 @@ namespace TortaVan
         /// <summary>
         /// The head of the printer, read once the link is open.
         /// </summary>
-        private const string ReadHeadCommands = "READ_HEAD_MODEL\r\nREAD_HEAD_TYPE\r\nREAD_HEAD_SUBTYPE\r\nREAD_TX_MODULE\r\n";
+        private const string ReadHeadCommands = "READ_HEAD_MODEL\r\nREAD_HEAD_TYPE\r\nREAD_HEAD_SUBTYPE\r\nREAD_TX_MODULE\r\nREAD_HEAD_VARIANT\r\n";
         private const string TCPErrorTitle = "TCP/IP Communications Error";
 
         /// <summary>
@@ -75,6 +75,7 @@ namespace TortaVan
             HeadType = MiscUtils.ZenvotiaMessage(Comms.MessageString, "READ_HEAD_TYPE=");
             HeadSubType = MiscUtils.ZenvotiaMessage(Comms.MessageString, "READ_HEAD_SUBTYPE=");
             TXModuleType = MiscUtils.ZenvotiaMessage(Comms.MessageString, "READ_TX_MODULE=");
+            HeadVariant = MiscUtils.ZenvotiaMessage(Comms.MessageString, "READ_HEAD_VARIANT=");
 
             theButton.BackColor = Defs.ButtonNetworkSelected;
             labelCurrentPrinter.Text = printer.Name;

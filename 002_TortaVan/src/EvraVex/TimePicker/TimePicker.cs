@@ -30,6 +30,9 @@ namespace EvraVex.TimePicker
         #region Constructor
         public TimePicker()
         {
+            // UIPicker places and selects its rows by a fixed item height, so the font must not
+            // scale them.
+            this.AutoScaleMode = AutoScaleMode.None;
             pnlHour.SelectedIndexChanged += PnlTime_SelectedIndexChanged;
             this.Controls.Add(pnlHour);
             pnlMinute.SelectedIndexChanged += PnlTime_SelectedIndexChanged;
