@@ -499,11 +499,10 @@ namespace CustomComboBoxPreview.Custom_Controls
                 // placeholder until the list is ready, and the previous text is put back
                 // afterwards.
                 if (DisplayFontFamilies == true) btnSelect.Text = "Loading Fonts...";
-                // The list is built on a thread-pool task. The await resumes on the UI thread, so
-                // the lines after it can touch btnSelect again.
-                Task<CustomComboBoxDropDown> t = new Task<CustomComboBoxDropDown>(CreateCustomComboBoxDropDown);
-                t.Start();
-                customComboBoxDropDown = await t;
+                // The list is built on the UI thread, since it creates controls and reads this
+                // control's properties.
+                await Task.Yield();
+                customComboBoxDropDown = CreateCustomComboBoxDropDown();
                 btnSelect.Text = oldText;
             }
             // Each opening gets a new ToolStripDropDown, disposed once it closes (left undisposed,
@@ -572,7 +571,7 @@ namespace CustomComboBoxPreview.Custom_Controls
                     {
                         // Last level: the control's top-left in screen coordinates is measured
                         // against the primary screen's height, whichever screen the form is on. If
-                        // this check fails too, no list is shown at all.
+                        // this check fails too, the list opens on the side with more room.
                         Point p2 = PointToScreen(Point.Empty);
                         top = p2.Y;
                         bottom = Screen.PrimaryScreen.Bounds.Height - (p2.Y + Height);
@@ -582,6 +581,16 @@ namespace CustomComboBoxPreview.Custom_Controls
                             toolStripDropDown.Show(this, new Point(0, Height), ToolStripDropDownDirection.BelowRight);
                         }
                         else if (top > bottom && top >= DropDownHeight)
+                        {
+                            customComboBoxDropDown.CancelButtonDockSyle = DockStyle.Top;
+                            toolStripDropDown.Show(this, new Point(0, 0), ToolStripDropDownDirection.AboveRight);
+                        }
+                        else if (bottom >= top)
+                        {
+                            customComboBoxDropDown.CancelButtonDockSyle = DockStyle.Bottom;
+                            toolStripDropDown.Show(this, new Point(0, Height), ToolStripDropDownDirection.BelowRight);
+                        }
+                        else
                         {
                             customComboBoxDropDown.CancelButtonDockSyle = DockStyle.Top;
                             toolStripDropDown.Show(this, new Point(0, 0), ToolStripDropDownDirection.AboveRight);
