@@ -141,7 +141,13 @@ namespace CustomComboBoxPreview.Custom_Controls
                 {
                     // In font-family mode each name is drawn in its own family at the common size,
                     // so a separate Font is made for each label.
-                    lblItem.Font = new Font(items[i], displayFont.Size, FontStyle.Regular);
+                    FontFamily family = new FontFamily(items[i]);
+                    FontStyle style = FontStyle.Regular;
+                    if (!family.IsStyleAvailable(style))
+                    {
+                        style = family.IsStyleAvailable(FontStyle.Bold) ? FontStyle.Bold : family.IsStyleAvailable(FontStyle.Italic) ? FontStyle.Italic : FontStyle.Bold | FontStyle.Italic;
+                    }
+                    lblItem.Font = new Font(family, displayFont.Size, style);
                 }
                 else
                 {
