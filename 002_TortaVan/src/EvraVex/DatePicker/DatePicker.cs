@@ -583,7 +583,7 @@ namespace EvraVex.DatePicker
                 processString = this.pnlDay.SelectedItemText + "-" + index.ToString() + "-" + this.pnlYear.SelectedItemText;
             }
             DateTime _SelectedDate = DateTime.Now;
-            DateTime.TryParse(processString, out _SelectedDate);
+            DateTime.TryParseExact(processString, new string[] { "d-MMMM-yyyy", "d-MM-yyyy", "d-M-yyyy" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out _SelectedDate);
             this.SelectedDate = _SelectedDate;
             this.SetDate(_SelectedDate, false);
             if (onSelectedDateChanged != null)
@@ -605,7 +605,10 @@ namespace EvraVex.DatePicker
                 this.Height = this.pnlTopControl.Height + this.DatePanelHeight + 10;
                 DateTime selectedDate = DateTime.Now;
                 // Re-reads the shown date so the lists open on what the button displays.
-                DateTime.TryParse(this.btnShowList.Text, out selectedDate);
+                if (!DateTime.TryParseExact(this.btnShowList.Text, _DateFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out selectedDate))
+                {
+                    selectedDate = _SelectedDate;
+                }
                 SetDate(selectedDate);
                 // Lets the taller control overlap its siblings.
                 this.BringToFront();
@@ -648,7 +651,7 @@ namespace EvraVex.DatePicker
             {
                 if (_CustomMonthNames.Count == 0)
                 {
-                    monthIndex = DateTime.ParseExact(monthName, "MMMM", CultureInfo.InvariantCulture).Month;
+                    monthIndex = Array.IndexOf(CultureInfo.CurrentCulture.DateTimeFormat.MonthNames, monthName) + 1;
                 }
                 else
                 {
