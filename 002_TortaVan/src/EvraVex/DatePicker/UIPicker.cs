@@ -146,11 +146,11 @@ namespace EvraVex.DatePicker
             else
             {
                 var HeightDifference = this.pnlContainer.Height - pnlMiddle.Top;
-                // The 40 matches the default item height. When pnlMiddle.Height equals ItemHeight,
+                // This applies once the top passes above the last item's slot. When pnlMiddle.Height equals ItemHeight,
                 // the new top is the last item's slot. For example, height 200 gives a band top of
                 // 80; five items make the container 200 high; HeightDifference is 120, and the top
                 // becomes -120 + 40 = -80.
-                if (Math.Abs(this.pnlContainer.Location.Y) + 40 > HeightDifference)
+                if (this.ItemHeight - this.pnlContainer.Location.Y > HeightDifference)
                 {
                     var setNewTop = (-1 * HeightDifference) + (pnlMiddle.Height);
                     SetContainerTop(setNewTop);
