@@ -16,8 +16,12 @@ namespace IWshRuntimeLibrary
     {
         [DispId(0)]
         string FullName { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] [DispId(0)] get; }
+
+        void _VtblGap1_9();
         [DispId(1005)]
         string TargetPath { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] [DispId(1005)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1005)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        void _VtblGap2_5();
 
         /// <summary>
         /// TargetPath changes reach the shortcut file only when Save is called.
