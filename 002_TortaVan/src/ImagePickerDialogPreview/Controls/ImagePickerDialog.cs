@@ -169,7 +169,15 @@ namespace ImagePickerDialogPreview.Controls
             Task<List<Panel>> taskList = new Task<List<Panel>>(() => { return LoadThumbnails(); });
             taskList.Start();
 
-            var result = await taskList;
+            List<Panel> result;
+            try
+            {
+                result = await taskList;
+            }
+            catch (Exception)
+            {
+                result = new List<Panel>();
+            }
             this.fpnlThumbnailContainer.Controls.AddRange(result.ToArray());
             lblLoading.Visible = false;
             lblLoading.SendToBack();
