@@ -291,7 +291,7 @@ namespace TortaVan
                 (newShape.Type == ShapeType.Text && !newShape.Internal && !newShape.Variable))
             {
                 // Barcodes, graphics and fixed text come from stored 1-bit data. If that data is
-                // null, image keeps the old bitmap, which is then disposed below.
+                // null, no new bitmap is made, and image is cleared below.
                 if ((newShape.Type != ShapeType.Text || (!newShape.Internal && !newShape.Variable)) && newShape.UncompressedData != null)
                 {
                     Int32 j, i;
@@ -476,18 +476,20 @@ namespace TortaVan
                     else
                     {
                         // Variable text makes no bitmap here; it only stores the text, so image
-                        // remains the previous bitmap, which is then disposed.
+                        // is cleared below.
                         newShape.VariableText = displayText;
                     }
                 }
             }
-            // The old bitmap is disposed even when no new one was made, which leaves image
-            // pointing at a disposed bitmap.
+            // The old bitmap is disposed; when no new one was made, image is cleared rather
+            // than left pointing at a disposed bitmap.
+            if (oldImage == image)
+                image = null;
             if (oldImage != null)
                 oldImage.Dispose();
 
             // Only positive rotations are applied; RotateImage handles just 90, 180 and 270.
-            if (newShape.Rotation > 0)
+            if (newShape.Rotation > 0 && image != null)
             {
                 Bitmap oldImage2 = image;
                 image = RotateImage(newShape.Rotation, image);
