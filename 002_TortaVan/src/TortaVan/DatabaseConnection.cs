@@ -53,10 +53,9 @@ namespace TortaVan
                 // stays empty.
                 ClearAllFields();
                 bool bExists = false;
-                // Only .xls and .xlsx select the Excel driver. Any other extension, including
-                // .xlsm from the Excel dialog, is checked against the Access driver and later
-                // connects with it.
-                if (Path.GetExtension(value).ToUpper() == ".XLS" || Path.GetExtension(value).ToUpper() == ".XLSX")
+                // Only .xls, .xlsx and .xlsm select the Excel driver. Any other extension is
+                // checked against the Access driver and later connects with it.
+                if (Path.GetExtension(value).ToUpper() == ".XLS" || Path.GetExtension(value).ToUpper() == ".XLSX" || Path.GetExtension(value).ToUpper() == ".XLSM")
                 {
                     isExcel = true;
                     bExists = IsODBCDriverInstalled(ExcelDriver);
@@ -589,10 +588,10 @@ namespace TortaVan
 
                         // The row is located through the value of its first column, so that column
                         // must identify the row. Every row sharing that value is marked too.
-                        // filterName and the first column name are placed in the SQL without
+                        // filterName and the first column name are placed in the SQL in
                         // brackets.
-                        string update_sql = "update [" + table + "] set " + filterName + "=" + executee.ToString();
-                        update_sql += " where " + Convert.ToString(fieldColumns[0]) + "=?";
+                        string update_sql = "update [" + table + "] set [" + filterName + "]=" + executee.ToString();
+                        update_sql += " where [" + Convert.ToString(fieldColumns[0]) + "]=?";
 
                         OdbcCommand update_command = new OdbcCommand();
                         try
@@ -606,8 +605,8 @@ namespace TortaVan
                         }
                         catch (Exception adde)
                         {
-                            // Errors other than a data type error are dropped here, and the method
-                            // still returns true.
+                            // Errors other than a data type error are passed on to the outer
+                            // catch, and the method returns false.
                             if (adde.Message.ToString().Contains("Data type"))
                             {
                                 update_command.Parameters.Clear();
@@ -615,6 +614,10 @@ namespace TortaVan
                                 update_command.Connection = conn;
                                 update_command.CommandText = update_sql;
                                 update_command.ExecuteNonQuery();
+                            }
+                            else
+                            {
+                                throw;
                             }
                         }
 
@@ -701,7 +704,10 @@ namespace TortaVan
                     DataSet data = new DataSet();
                     conn.Open();
                     dataADP.Fill(data, table);
-                    data.Tables[table].Rows.Cast<DataRow>().Where(row => !row.ItemArray.All(field => field is System.DBNull || string.IsNullOrWhiteSpace(field as string))).CopyToDataTable();
+                    foreach (DataRow blankRow in data.Tables[table].Rows.Cast<DataRow>().Where(row => row.ItemArray.All(field => field is System.DBNull || (field is string && string.IsNullOrWhiteSpace((string)field)))).ToList())
+                    {
+                        blankRow.Delete();
+                    }
                     // AcceptChanges leaves the rows unchanged, so a later adapter update on this
                     // grid data finds nothing pending.
                     data.Tables[table].AcceptChanges();
