@@ -57,10 +57,9 @@ static public String LabelExtension(string model)
     /// </summary>
     public static string[] ThermalModels = {ModelT32i, ModelT32c, ModelT53i, ModelT53c, ModelT107i, ModelT107c, ModelTD32, ModelTD53, ModelTD107};
     /// <summary>
-    /// ModelX54 appears twice and ModelX72 is absent, so a check for membership in this list fails
-    /// for X72.
+    /// Each inkjet model appears once, so a check for membership in this list succeeds for X72.
     /// </summary>
-    public static string[] InkjetModels = {ModelX18, ModelX54, ModelX54, ModelTi12 };
+    public static string[] InkjetModels = {ModelX18, ModelX54, ModelX72, ModelTi12 };
     public static string Inkjet = "INKJET";
     public static string Thermal = "THERMAL";
     public static string Porous = "POROUS";
