@@ -264,8 +264,9 @@ namespace TortaVan
 
         private void FormKeyboard_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // An empty IP entry may close; a non-empty invalid one keeps the dialog open.
-            if ((keyboardType == 3) && (textBoxUserEntry.Text.Length > 0) && !NetworkUtils.CheckIPValid(textBoxUserEntry.Text))
+            // An empty IP entry may close; a non-empty invalid one keeps the dialog open unless
+            // the entry is being cancelled.
+            if ((keyboardType == 3) && (DialogResult != DialogResult.Cancel) && (textBoxUserEntry.Text.Length > 0) && !NetworkUtils.CheckIPValid(textBoxUserEntry.Text))
             {
                 e.Cancel = true;
                 FormMain.Form.ShowPopupMessage(FormMain.Form.ErrorStrings[0x45], string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
