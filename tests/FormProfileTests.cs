@@ -191,6 +191,8 @@ namespace Tests
             Assert.True(Get<RadioButton>("radioButtonOperationMode6").Checked);
             Assert.True(Get<RadioButton>("radioButtonSynchOutGreaterSpeed").Checked);
             Assert.Equal("500", Get<TextBox>("textBoxDistance").Text);
+            AddBlock("Pause", "radioButtonType4", "radioButtonOperationMode1", "radioButtonFoil1");
+            Assert.Equal(BlockType.Type4, Get<List<Block>>("BlockList").Last().Type);
         }
 
         [Fact]

@@ -444,6 +444,10 @@ namespace TortaVan
                     {
                         b.Type = BlockType.Type3;
                     }
+                    else if (radioButtonType4.Checked)
+                    {
+                        b.Type = BlockType.Type4;
+                    }
 
                     // save operation mode
                     if (radioButtonOperationMode1.Checked)
