@@ -270,19 +270,26 @@ namespace TortaVan
             {
                 this.radioButtonReverse.Checked = true;
             }
-            // The distance panels are set after the Type handler has run, so they override the
-            // visibility that handler chose.
+            // The distance panels are set after the Type handler has run, so for Type2 blocks in
+            // modes 4 and 5 they override the visibility that handler chose.
+            bool usesDistanceChoice = block.Type == BlockType.Type2 && (block.OperationalMode == 4 || block.OperationalMode == 5);
             if (block.DistanceChoice == 0)
             {
                 this.radioButtonDistanceType.Checked = true;
-                this.panelDistance.Visible = true;
-                this.panelLinearDistance.Visible = false;
+                if (usesDistanceChoice)
+                {
+                    this.panelDistance.Visible = true;
+                    this.panelLinearDistance.Visible = false;
+                }
             }
             else
             {
                 this.radioButtonLinearDistanceType.Checked = true;
-                this.panelLinearDistance.Visible = true;
-                this.panelDistance.Visible = false;
+                if (usesDistanceChoice)
+                {
+                    this.panelLinearDistance.Visible = true;
+                    this.panelDistance.Visible = false;
+                }
             }
             this.textBoxStartSpeed.Text = block.StartSpeed.ToString();
             this.textBoxEndSpeed.Text = block.EndSpeed.ToString();
