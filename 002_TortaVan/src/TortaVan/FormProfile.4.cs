@@ -175,7 +175,7 @@ namespace TortaVan
           }
 
           if (checkBoxDisplayLine2.Checked)
-            chartScope.Series["Line2"].Points.AddXY(Xvalue, scaleFactorB * Convert.ToInt16(scoped[dataOffset + selectedColumn2]));
+            chartScope.Series["Line2"].Points.AddXY(Xvalue, scaleFactorB * (checkBoxDisplayLine1.Checked ? Convert.ToInt16(scoped[dataOffset + selectedColumn2]) : NextScopePoint(scoped, ref dataOffset, selectedColumn2)));
 
           if (checkBoxDrawPrevious.Checked && scopeOldData != null)
          
