@@ -300,10 +300,10 @@ namespace Tests
             printer.Tables["PIC_TABLE"] = Enumerable.Range(1, 24).Select(i => (short)i).ToArray();
             Click("buttonReadTable");
             DataGridView cont = Get<DataGridView>("dataGridViewContTable");
-            // Rows of six; the last group is left out by the reader.
+            // Rows of six, the last one included.
             Assert.Equal("13", cont[0, 2].Value);
             Click("buttonSendTable");
-            Assert.Equal(Enumerable.Range(1, 18).Select(i => (short)i), printer.Tables["PIC_TABLE"]);
+            Assert.Equal(Enumerable.Range(1, 24).Select(i => (short)i), printer.Tables["PIC_TABLE"]);
             ClickWithFile("buttonSavePICTable", root + "cont.csv");
             Click("buttonClearPICTable");
             Assert.Equal(1, cont.Rows.Count);

@@ -261,8 +261,8 @@ namespace TortaVan
                 // Recolours the points from the clicked X (FoilSensorMinimum) up to the dragged-to
                 // X (FoilSensorMaximum), end not included. Both are whole indices into Line1, so a
                 // drag from 20 to 35 reddens points 20..34. Dragging right to left leaves the
-                // range empty, and a value past the last point throws.
-                for (int i = FoilSensorMinimum; i < FoilSensorMaximum; i++){
+                // range empty, and values past the last point are skipped.
+                for (int i = FoilSensorMinimum; i < FoilSensorMaximum && i < chartFoilSensor.Series["Line1"].Points.Count; i++){
                     chartFoilSensor.Series["Line1"].Points[i].Color = Color.Red;
                 }
             }
@@ -801,10 +801,10 @@ namespace TortaVan
                         if(iLength>=6){
                             dataGridViewContTable.Rows.Clear();
                             AddDebugMessage("Pic table data read");
-                            // Only whole groups of six are added, and the loop stops one group
-                            // early. With 18 fields, rows start at 0 and 6 only, so the last six
-                            // fields are never shown. Fewer than 12 fields give no rows at all.
-                            for (int i=0;i<(iLength-6);i+=6) {
+                            // Only whole groups of six are added. With 18 fields, rows start at
+                            // 0, 6 and 12. Fields left over after the last whole group are not
+                            // shown.
+                            for (int i=0;i<=(iLength-6);i+=6) {
                                 // build up the line
                                 string[] sLine = new string[6];
                                 for (int j = 0; j < 6; j++) {
