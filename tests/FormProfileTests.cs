@@ -315,7 +315,7 @@ namespace Tests
             printer.Tables["TEMP_TABLE"] = Enumerable.Range(1, 48).Select(i => (short)i).ToArray();
             Click("buttonReadTempTable");
             Click("buttonSendTempTable");
-            Assert.Equal(Enumerable.Range(1, 36).Select(i => (short)i), printer.Tables["TEMP_TABLE"]);
+            Assert.Equal(Enumerable.Range(1, 48).Select(i => (short)i), printer.Tables["TEMP_TABLE"]);
 
             printer.Tables["TENSION_TABLE 3"] = Enumerable.Range(1, 12).Select(i => (short)(i * 100)).ToArray();
             Check("radioButtonTension3");

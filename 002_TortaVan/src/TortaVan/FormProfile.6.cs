@@ -209,7 +209,7 @@ namespace TortaVan
                             AddDebugMessage($"Temp table data read");
 
                             // The flat reply is cut into rows of 12 consecutive values.
-                            for (int index = 0; index < length - 12; index += 12)
+                            for (int index = 0; index <= length - 12; index += 12)
                             {
                                 string[] line = new string[12];
 
