@@ -167,7 +167,9 @@ namespace TortaVan
         public void UpdatePrints()
         {
             // Inverse of UpdateTotalUsage(). The cast truncates to whole prints.
-            numberOfPrints = (int)(totalUsage / (dropSize * pixelCount));
+            double prints = totalUsage / (dropSize * pixelCount);
+            if (prints >= 0 && prints <= int.MaxValue)
+                numberOfPrints = (int)prints;
         }
 
         public double TotalCost()
