@@ -169,7 +169,7 @@ namespace TortaVan
         /// </summary>
         public static int FindString(byte[] byteArray, int theSize, string pattern)
         {
-            for (int x = 0, maxSearch = theSize - pattern.Length; x < maxSearch; x++)
+            for (int x = 0, maxSearch = theSize - pattern.Length; x <= maxSearch; x++)
             {
                 int y;
                 bool validFound = false;
