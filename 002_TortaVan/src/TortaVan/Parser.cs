@@ -76,6 +76,7 @@ namespace TortaVan
             containsDatabaseFields = false;
             containsDatabaseAutomation = false;
             bool bParseExceptionOccurred = false;
+            bool bDeleteSource = false;
 
 			if (fileName == null)
 				throw new ArgumentNullException("fileName is null");
@@ -97,8 +98,9 @@ namespace TortaVan
 				catch (InvalidDataException)
 				{
 					// Raised when the label asks for database automation while no database run is
-					// active; the source file is deleted.
-					MoreFile.Delete(fileName);
+					// active; the source file is deleted once its streams are closed.
+					bDeleteSource = true;
+					bParseExceptionOccurred = true;
 				}
 				catch (EndOfStreamException)
 				{
@@ -128,6 +130,8 @@ namespace TortaVan
                     }
                 }
 			}
+            if (bDeleteSource)
+                MoreFile.Delete(fileName);
             return (!bParseExceptionOccurred);
 		}
 
@@ -514,11 +518,11 @@ namespace TortaVan
                     {
                         if (counterMax > counterMin)
                         {
-                            result = PromptUserForData(string.Format("{0}\r\n" + FormMain.Form.LanguageString[32] + " {1} ({2} - {1})", datePrompt, counterMax - 1, counterMin), counterValue.ToString(), counterValue.ToString().Length, "NUM", 0);
+                            result = PromptUserForData(string.Format("{0}\r\n" + FormMain.Form.LanguageString[32] + " {1} ({2} - {1})", datePrompt, counterMax - 1, counterMin), counterValue.ToString(), counterMax.ToString().Length, "NUM", 0);
                         }
                         else
                         {
-                            result = PromptUserForData(string.Format("{0}\r\n" + FormMain.Form.LanguageString[31] + " {1} ({1} - {2})", datePrompt, counterValue + 1, counterMin), counterValue.ToString(), counterValue.ToString().Length, "NUM", 0);
+                            result = PromptUserForData(string.Format("{0}\r\n" + FormMain.Form.LanguageString[31] + " {1} ({1} - {2})", datePrompt, counterValue + 1, counterMin), counterValue.ToString(), counterMin.ToString().Length, "NUM", 0);
                         }
                         int resultValue = Convert.ToInt32(result);
                         if (((counterMax > counterMin) && (resultValue < counterMax) && (resultValue >= counterMin))
