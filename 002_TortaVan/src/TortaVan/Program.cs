@@ -34,9 +34,12 @@ namespace TortaVan
             Application.SetCompatibleTextRenderingDefault(false);
 
             FormSplash = new FormSplashStart();
+            ManualResetEvent splashHandleReady = new ManualResetEvent(false);
+            FormSplash.HandleCreated += (s, e) => splashHandleReady.Set();
             Thread masterThread = new Thread(() => Application.Run(FormSplash));
             masterThread.SetApartmentState(ApartmentState.STA);
             masterThread.Start();
+            splashHandleReady.WaitOne();
 
             MainForm = new FormMain();
             MainForm.Load += MainForm_LoadCompleted;
