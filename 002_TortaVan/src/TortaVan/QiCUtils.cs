@@ -363,10 +363,10 @@ namespace TortaVan
                         }
 
                         // Delete back part of file - from end...
-                        iLoop = iModifiedLength - 1;
+                        iLoop = iModifiedLength - 2;
                         // Only about the last 19 bytes are scanned backwards; a CRLF stops the
                         // scan, and a "&%" there cuts the output just before it.
-                        for (; iLoop > iModifiedLength - 20; iLoop--)
+                        for (; iLoop > iModifiedLength - 20 && iLoop >= 0; iLoop--)
                         {
                             if (bytes[iLoop] == 13 && bytes[iLoop + 1] == 10)
                             {
