@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -49,8 +50,8 @@ namespace TortaVan
                 {
                     Command = (string)node.Attribute("name"),
                     ResponseType = (string)node.Attribute("type"),
-                    Min = double.TryParse((string)node.Attribute("min"), out var mi) ? mi : 0,
-                    Max = double.TryParse((string)node.Attribute("max"), out var ma) ? ma : 0,
+                    Min = double.TryParse((string)node.Attribute("min"), NumberStyles.Float, CultureInfo.InvariantCulture, out var mi) ? mi : 0,
+                    Max = double.TryParse((string)node.Attribute("max"), NumberStyles.Float, CultureInfo.InvariantCulture, out var ma) ? ma : 0,
                     Value = (string)node.Attribute("value") ?? string.Empty,
                     PrinterType = ((string)node.Attribute("printerType") ?? "ALL").ToUpperInvariant()
                 };
@@ -347,9 +348,11 @@ namespace TortaVan
                         System.Threading.Thread.Sleep(interval);
 
                         // The valid probe is the midpoint of the limits. For min=0 and max=100 it
-                        // sends 50. For an int command with min=0 and max=5 it sends 2.5, which is
-                        // formatted with the current culture.
+                        // sends 50. For an int command the midpoint is rounded down, so min=0 and
+                        // max=5 sends 2.
                         double valid = (minVal + maxVal) / 2.0;
+                        if (type == "int")
+                            valid = Math.Floor(valid);
                         string outValid = RunCommand(cmd, valid, type, false, row);
                         row.Cells["ColumnValid"].Value = outValid;
                         SetCellColor(row.Cells["ColumnValid"], outValid);
@@ -422,7 +425,7 @@ namespace TortaVan
         {
             try
             {
-                FormMain.Form.Comms.WriteMessage($"{cmd}={testValue}");
+                FormMain.Form.Comms.WriteMessage(cmd + "=" + testValue.ToString(CultureInfo.InvariantCulture));
 
                 // With an out-of-range probe, silence is treated as a missing rejection rather
                 // than as NoResponse.
@@ -465,7 +468,7 @@ namespace TortaVan
                 // type, still counts as OK.
                 if (type == "int" || type == "float")
                 {
-                    if (double.TryParse(response, out double value))
+                    if (double.TryParse(response, NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
                     {
                         // The limits are re-read from the grid, so edits made during the run apply
                         // to this check.
