@@ -116,7 +116,7 @@ namespace TortaVan
 
         public double UnitsUsed()
         {
-            return TotalUsage / foilLength;
+            return TotalUsage;
         }
         #endregion
     }
