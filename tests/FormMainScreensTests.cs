@@ -308,6 +308,8 @@ namespace Tests
             Directory.CreateDirectory(pc + "Printer/NANDFlash/QiCControl/InkProfiles");
             File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Black.ink", string.Empty);
             File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Blue.ink", string.Empty);
+            File.WriteAllText(pc + "Printer/NANDFlash/QiCControl/InkProfiles/Red.ink", string.Empty);
+            printer.Values["CURRENT_INK"] = "Red.ink";
             Panel ink = new Panel();
             Panel label = new Panel();
             fixture.Run(() =>
@@ -323,7 +325,9 @@ namespace Tests
             Act(() => Click(Find<ZenvotiaTextBox>(ink, "textBoxVolume")), "500");
             Assert.Equal(new[] { "35 pl", "17.5 ml", "10.5" }, new[] { "labelDropSizeValue", "labelUsageValue", "labelTotalCostValue" }.Select(n => Find<Label>(ink, n).Text));
             ZenvotiaComboBox profiles = Find<ZenvotiaComboBox>(label, "comboInkProfile");
-            Assert.Equal(new[] { "Black.ink", "Blue.ink" }, profiles.Items.Take(2));
+            // The list holds the printer's profiles alone and shows the ink in use.
+            Assert.Equal(new[] { "Black.ink", "Blue.ink", "Red.ink" }, profiles.Items);
+            Assert.Equal("Red.ink", profiles.Text);
             fixture.Run(() => Choose(profiles, 1));
             Assert.Equal("Blue.ink", Read("CURRENT_INK"));
             // A connected X18's head variant, read with its other head values, gives its drop size; with none it has none.

@@ -473,33 +473,34 @@ namespace TortaVan
                                                 try
                                                 {
                                                     FormMain.Form.Comms.WriteMessage("READ_INK_PROFILES");
-                                                    if (!FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout))
-                                                        continue;
-                                                    string inkProfileString = MiscUtils.ZenvotiaMessage(FormMain.Form.Comms.MessageString, "READ_INK_PROFILES=");
-                                                    if (inkProfileString == string.Empty)
-                                                        continue;
-                                                    inkProfileString = inkProfileString.Replace(" ", string.Empty);
-                                                    String[] theValues = inkProfileString.Split(',');
-                                                    InkProfiles = new List<String>();
-                                                    foreach (String s in theValues)
-                                                        InkProfiles.Add(System.IO.Path.GetFileName(s));
-                                                    InkProfiles.Sort();
-                                                    for (int i = 0; i < InkProfiles.Count; i++)
-                                                        theCombo.Items.Add(InkProfiles[i]);
-
-                                                    FormMain.Form.Comms.WriteMessage("READ_CURRENT_INK");
-                                                    if (!FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout))
-                                                        theCombo.Text = "Default";
-                                                    else
+                                                    string inkProfileString = string.Empty;
+                                                    if (FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout))
+                                                        inkProfileString = MiscUtils.ZenvotiaMessage(FormMain.Form.Comms.MessageString, "READ_INK_PROFILES=");
+                                                    if (inkProfileString != string.Empty)
                                                     {
-                                                        theCombo.Text = MiscUtils.ZenvotiaMessage(FormMain.Form.Comms.MessageString, "READ_CURRENT_INK=");
+                                                        inkProfileString = inkProfileString.Replace(" ", string.Empty);
+                                                        String[] theValues = inkProfileString.Split(',');
+                                                        InkProfiles = new List<String>();
+                                                        foreach (String s in theValues)
+                                                            InkProfiles.Add(System.IO.Path.GetFileName(s));
+                                                        InkProfiles.Sort();
+                                                        for (int i = 0; i < InkProfiles.Count; i++)
+                                                            theCombo.Items.Add(InkProfiles[i]);
+
+                                                        FormMain.Form.Comms.WriteMessage("READ_CURRENT_INK");
+                                                        if (!FormMain.Form.Comms.ReadMessage(FormMain.Form.Comms.CommsTimeout))
+                                                            theCombo.Text = "Default";
+                                                        else
+                                                        {
+                                                            theCombo.Text = MiscUtils.ZenvotiaMessage(FormMain.Form.Comms.MessageString, "READ_CURRENT_INK=");
+                                                        }
                                                     }
                                                 }
                                                 catch
                                                 {
                                                 }
                                             }
-                                            if (theRead == "#SYSTEM_FONTS#")
+                                            else if (theRead == "#SYSTEM_FONTS#")
                                             {
                                                 theCombo.DisplayFontFamilies = true;
                                                 if (String.IsNullOrEmpty(FormDesign.CreateType))
@@ -1057,9 +1058,9 @@ namespace TortaVan
                     switch (reader.NodeType)
                     {
                         case XmlNodeType.Element:
+                            element = reader.Name;
                             while (reader.MoveToNextAttribute())
                                 ;
-                            element = reader.Name;
                             if (element == "ON_TEXT")
                                 onText = true;
                             else if (element == "OFF_TEXT")
