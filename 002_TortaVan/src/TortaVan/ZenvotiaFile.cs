@@ -401,8 +401,10 @@ namespace TortaVan
                             //Changed from Bitmap.FromFile to this so we don't create a lock on the grahic file
                             using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                             {
-                                Bitmap bm = new Bitmap(fs);
-                                this.imageBoxPreview.Image = bm;
+                                using (Bitmap bm = new Bitmap(fs))
+                                {
+                                    this.imageBoxPreview.Image = new Bitmap(bm);
+                                }
                             }
 
                             if (theOldImage != null)
@@ -812,7 +814,7 @@ namespace TortaVan
         /// </summary>
         public bool DeleteSelectedDirectory()
         {
-            string path = Root + this.TheDir + this.TheFile;
+            string path = MoreFile.RemoveLastDirectory(Root) + this.TheDir + this.TheFile;
             try
             {
                 if (Directory.Exists(path))
