@@ -263,6 +263,10 @@ namespace TortaVan
                             { 
                                 LogMessage("ERROR: Deleting file " + e.FullPath + " : " + excpt.Message);
                             }
+                            catch(UnauthorizedAccessException excpt)
+                            {
+                                LogMessage("ERROR: Deleting file " + e.FullPath + " : " + excpt.Message);
+                            }
                         }
                     }
                 }
