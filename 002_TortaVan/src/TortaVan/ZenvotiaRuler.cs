@@ -151,9 +151,9 @@ namespace TortaVan
             currentMark = -1;
             for (int x = 0; x < theWidth; x++)
             {
-                // Truncation toward zero makes mm 0 span both sides of StartXPos: with resolution
-                // 10 and StartXPos 20, x from 11 to 29 all give 0.
-                mm = (int)((x - StartXPos)/ resolution);
+                // Flooring keeps every millimetre, including mm 0, the same width on both sides
+                // of the start position of the current orientation.
+                mm = (int)System.Math.Floor((x - (orientation == HorizontalOrientation ? StartXPos : StartYPos)) / resolution);
                 // A tick is drawn only at the first pixel of each new millimetre. Resolution 10
                 // puts ticks 10 pixels apart, with a label every 100 pixels.
                 if (mm != currentMark)
