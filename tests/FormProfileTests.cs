@@ -191,6 +191,8 @@ namespace Tests
             Assert.True(Get<RadioButton>("radioButtonOperationMode6").Checked);
             Assert.True(Get<RadioButton>("radioButtonSynchOutGreaterSpeed").Checked);
             Assert.Equal("500", Get<TextBox>("textBoxDistance").Text);
+            AddBlock("Pause", "radioButtonType4", "radioButtonOperationMode1", "radioButtonFoil1");
+            Assert.Equal(BlockType.Type4, Get<List<Block>>("BlockList").Last().Type);
         }
 
         [Fact]
@@ -298,10 +300,10 @@ namespace Tests
             printer.Tables["PIC_TABLE"] = Enumerable.Range(1, 24).Select(i => (short)i).ToArray();
             Click("buttonReadTable");
             DataGridView cont = Get<DataGridView>("dataGridViewContTable");
-            // Rows of six; the last group is left out by the reader.
+            // Rows of six, the last one included.
             Assert.Equal("13", cont[0, 2].Value);
             Click("buttonSendTable");
-            Assert.Equal(Enumerable.Range(1, 18).Select(i => (short)i), printer.Tables["PIC_TABLE"]);
+            Assert.Equal(Enumerable.Range(1, 24).Select(i => (short)i), printer.Tables["PIC_TABLE"]);
             ClickWithFile("buttonSavePICTable", root + "cont.csv");
             Click("buttonClearPICTable");
             Assert.Equal(1, cont.Rows.Count);
@@ -313,7 +315,7 @@ namespace Tests
             printer.Tables["TEMP_TABLE"] = Enumerable.Range(1, 48).Select(i => (short)i).ToArray();
             Click("buttonReadTempTable");
             Click("buttonSendTempTable");
-            Assert.Equal(Enumerable.Range(1, 36).Select(i => (short)i), printer.Tables["TEMP_TABLE"]);
+            Assert.Equal(Enumerable.Range(1, 48).Select(i => (short)i), printer.Tables["TEMP_TABLE"]);
 
             printer.Tables["TENSION_TABLE 3"] = Enumerable.Range(1, 12).Select(i => (short)(i * 100)).ToArray();
             Check("radioButtonTension3");
