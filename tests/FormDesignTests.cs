@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The label designer (issue 9): labels made and saved through FormDesign's buttons and XML
+    /// The label designer: labels made and saved through FormDesign's buttons and XML
     /// popups, edited through FormLabelTree, and the checks on names and font sizes.
     /// </summary>
     [Collection("FormMain")]

@@ -355,8 +355,8 @@ namespace TortaVan
                     string MessageOriginal = MiscUtils.ZenvotiaMessage(theMain.Comms.MessageString, "READ_ACTIVE_PRINTHEAD" + "=");
 
                     theMain.Comms.WriteMessage("READ_IS_CONNECTED");
-                    // No ReadMessage follows READ_IS_CONNECTED, so this parses whatever
-                    // MessageString already holds from the previous read.
+                    // No ReadMessage is needed: WriteMessage waits for the reply and leaves it in
+                    // MessageString.
                     string IsConnected = MiscUtils.ZenvotiaMessage(theMain.Comms.MessageString, "READ_IS_CONNECTED" + "=");
 
                     if (!theMain.Comms.MessageString.Contains("ERROR:") && IsConnected == "1")
