@@ -173,7 +173,7 @@ namespace TortaVan
             // Control characters pass every filter, so Backspace keeps working. A minus is
             // accepted only while the box is empty, so it is refused even when all the text is
             // selected, as it is on opening.
-            if ((keyboardType == 0) && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+            if ((keyboardType == (int)Defs.KeyType.Integer) && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
                 if (e.KeyChar != '-')
                 {
@@ -187,7 +187,7 @@ namespace TortaVan
                     }
                 }
             }
-            if ((keyboardType == 1) && !char.IsDigit(e.KeyChar) && (!char.IsControl(e.KeyChar) && (e.KeyChar != '.')))
+            if ((keyboardType == (int)Defs.KeyType.Float) && !char.IsDigit(e.KeyChar) && (!char.IsControl(e.KeyChar) && (e.KeyChar != '.')))
             {
                 if (e.KeyChar != '-')
                 {
@@ -201,25 +201,25 @@ namespace TortaVan
                     }
                 }
             }
-            if ((keyboardType == 3) && !char.IsDigit(e.KeyChar) && (!char.IsControl(e.KeyChar) && (e.KeyChar != '.')))
+            if ((keyboardType == (int)Defs.KeyType.IPAddress) && !char.IsDigit(e.KeyChar) && (!char.IsControl(e.KeyChar) && (e.KeyChar != '.')))
             {
                 e.Handled = true;
             }
             if (e.KeyChar == '.')
             {
-                if (keyboardType == 0)
+                if (keyboardType == (int)Defs.KeyType.Integer)
                 {
                     e.Handled = true;
                 }
-                if ((keyboardType == -2) && (theType == "NUM"))
+                if ((keyboardType == (int)Defs.KeyType.Variable) && (theType == "NUM"))
                 {
                     e.Handled = true;
                 }
-                if ((keyboardType == 1) && (textBoxUserEntry.Text.IndexOf('.') >= 0))
+                if ((keyboardType == (int)Defs.KeyType.Float) && (textBoxUserEntry.Text.IndexOf('.') >= 0))
                 {
                     e.Handled = true;
                 }
-                if (keyboardType == 3)
+                if (keyboardType == (int)Defs.KeyType.IPAddress)
                 {
                     int num = 0;
                     string text = textBoxUserEntry.Text;
@@ -266,7 +266,7 @@ namespace TortaVan
         {
             // An empty IP entry may close; a non-empty invalid one keeps the dialog open unless
             // the entry is being cancelled.
-            if ((keyboardType == 3) && (DialogResult != DialogResult.Cancel) && (textBoxUserEntry.Text.Length > 0) && !NetworkUtils.CheckIPValid(textBoxUserEntry.Text))
+            if ((keyboardType == (int)Defs.KeyType.IPAddress) && (DialogResult != DialogResult.Cancel) && (textBoxUserEntry.Text.Length > 0) && !NetworkUtils.CheckIPValid(textBoxUserEntry.Text))
             {
                 e.Cancel = true;
                 FormMain.Form.ShowPopupMessage(FormMain.Form.ErrorStrings[0x45], string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
