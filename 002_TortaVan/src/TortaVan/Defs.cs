@@ -57,7 +57,7 @@ static public String LabelExtension(string model)
     /// </summary>
     public static string[] ThermalModels = {ModelT32i, ModelT32c, ModelT53i, ModelT53c, ModelT107i, ModelT107c, ModelTD32, ModelTD53, ModelTD107};
     /// <summary>
-    /// Each inkjet model appears once, so a check for membership in this list succeeds for X72.
+    /// The inkjet head models, each listed once.
     /// </summary>
     public static string[] InkjetModels = {ModelX18, ModelX54, ModelX72, ModelTi12 };
     public static string Inkjet = "INKJET";
