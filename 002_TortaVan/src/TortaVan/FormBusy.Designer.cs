@@ -25,6 +25,7 @@ namespace TortaVan
             // timerBusy
             // 
             this.timerBusy.Interval = 3000;
+            this.timerBusy.Tick += new System.EventHandler(this.timerBusy_Tick);
             // 
             // pictureBoxImage
             // 
