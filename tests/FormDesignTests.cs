@@ -222,13 +222,27 @@ namespace Tests
                 EditRow(0, "Angle", null);
                 Assert.Equal(90, main.CurrentFormDesign.Design1.Label.Fields[0].Rotation);
                 Assert.True(main.CurrentFormDesign.Design1.Undo());
-                Call(main.CurrentFormDesign, "buttonSave_Click");
-
-                main.EditSelectedLabel();
-                LabelShape text = main.CurrentFormDesign.Design1.Label.Fields.Single();
-                Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L },
-                    new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation });
+                // Saved and opened again under a comma-decimal culture, with a description.
+                main.CurrentFormDesign.Design1.Label.LabelDescription = "Cut";
+                System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Call(main.CurrentFormDesign, "buttonSave_Click");
+                    main.EditSelectedLabel();
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                LabelDesign label = main.CurrentFormDesign.Design1.Label;
+                LabelShape text = label.Fields.Single();
+                Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L, "Cut", LabelDesign.X54DPM },
+                    new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation, label.LabelDescription, label.GetLabelDPM() });
                 Assert.NotEqual(before, text.RW);
+                // A label whose description was saved as plain text cannot be read, and opening it says so.
+                File.WriteAllText(Path.Combine(root, "Plain.X54"), "LABEL_DESCRIPTION Cut\r\n");
+                Assert.False(main.CurrentFormDesign.OpenLabel(Path.Combine(root, "Plain.X54")));
                 explorer.Root = explorerRoot;
             });
         }

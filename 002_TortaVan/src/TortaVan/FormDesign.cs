@@ -222,7 +222,7 @@ namespace TortaVan
         }
 
         /// <summary>
-        /// Opens a label file in the designer; false when it does not exist.
+        /// Opens a label file in the designer; false when it does not exist or cannot be read.
         /// </summary>
         public bool OpenLabel(string fileName)
         {

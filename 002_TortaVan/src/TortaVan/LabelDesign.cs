@@ -381,8 +381,12 @@ namespace TortaVan
 						writer.Write("LABEL_FILENAME ");
 						writer.Write(System.Text.Encoding.Unicode.GetBytes(justFile));
 						writer.Write("\r\n");
-						writer.Write("LABEL_AUTHOR " + LabelAuthor + "\r\n");
-						writer.Write("LABEL_DESCRIPTION " + LabelDescription + "\r\n");
+						writer.Write("LABEL_AUTHOR ");
+						writer.Write(System.Text.Encoding.Unicode.GetBytes(LabelAuthor ?? string.Empty));
+						writer.Write("\r\n");
+						writer.Write("LABEL_DESCRIPTION ");
+						writer.Write(System.Text.Encoding.Unicode.GetBytes(LabelDescription ?? string.Empty));
+						writer.Write("\r\n");
 						// Width and height are stored in tenths as whole numbers, so 53.3 is saved
 						// as 533 and LoadLabel divides by 10. Anything finer than a tenth is
 						// dropped.
@@ -685,9 +689,8 @@ namespace TortaVan
 		}
 
 		/// <summary>
-		/// Returns false only when the file does not exist. Reading stops at the end of the stream
-		/// or at the first exception, and it still returns true, keeping whatever was read up to
-		/// then.
+		/// Returns false when the file does not exist or a line of it cannot be read. Reading stops
+		/// at the end of the stream, or at the first exception, which returns false.
 		/// </summary>
 		public bool LoadLabel(string fileName)
 		{
@@ -770,7 +773,7 @@ namespace TortaVan
 									{
 										// The comma is swapped for a point so a DPM saved under a
 										// comma-decimal culture still parses.
-										SetLabelDPM(Convert.ToDouble(text.Replace(',', '.')));
+										SetLabelDPM(Convert.ToDouble(text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
 									}
 									else if (label.StartsWith("DATABASE_PATH"))
 									{
@@ -835,6 +838,7 @@ namespace TortaVan
 						}
 						catch (Exception)
 						{
+							return false;
 						}
 					}
 				}
