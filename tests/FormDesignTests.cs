@@ -223,13 +223,13 @@ namespace Tests
                 Assert.Equal(90, main.CurrentFormDesign.Design1.Label.Fields[0].Rotation);
                 Assert.True(main.CurrentFormDesign.Design1.Undo());
                 // Saved and opened again under a comma-decimal culture, with a description.
-                main.CurrentFormDesign.Design1.Label.LabelDescription = "Cut";
+                main.CurrentFormDesign.Design1.Label.LabelDescription = "Cut=5";
                 System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                 try
                 {
                     Call(main.CurrentFormDesign, "buttonSave_Click");
-                    main.EditSelectedLabel();
+                    Answering(null, main.EditSelectedLabel);
                 }
                 finally
                 {
@@ -237,7 +237,7 @@ namespace Tests
                 }
                 LabelDesign label = main.CurrentFormDesign.Design1.Label;
                 LabelShape text = label.Fields.Single();
-                Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L, "Cut", LabelDesign.X54DPM },
+                Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L, "Cut=5", LabelDesign.X54DPM },
                     new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation, label.LabelDescription, label.GetLabelDPM() });
                 Assert.NotEqual(before, text.RW);
                 // A label whose description was saved as plain text cannot be read, and opening it says so.

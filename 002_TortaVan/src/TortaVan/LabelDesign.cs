@@ -723,6 +723,8 @@ namespace TortaVan
 								}
 								else
 								{
+									// The whole line is taken, as a text may hold '=' where the tag stops.
+									label = reader.PeekLine().TrimStart('\t',' ').TrimEnd('\r', '\n');
 									// The value is everything after the first space. A line with
 									// no space uses the whole line as its value.
 									int len = label.IndexOf(" ");
