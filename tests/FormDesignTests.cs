@@ -240,7 +240,7 @@ namespace Tests
                 Assert.Equal(new object[] { "World", 40L, 12.5, 3.0, true, true, true, 0L, "Cut=5", LabelDesign.X54DPM },
                     new object[] { text.Text, text.FontSize, text.GetX(), text.GetY(), text.Bold, text.Italic, text.Underline, text.Rotation, label.LabelDescription, label.GetLabelDPM() });
                 Assert.NotEqual(before, text.RW);
-                // A label whose description was saved as plain text cannot be read, and opening it says so.
+                // A label whose description was saved as plain text cannot be read, and OpenLabel says so.
                 File.WriteAllText(Path.Combine(root, "Plain.X54"), "LABEL_DESCRIPTION Cut\r\n");
                 Assert.False(main.CurrentFormDesign.OpenLabel(Path.Combine(root, "Plain.X54")));
                 explorer.Root = explorerRoot;
